@@ -1,0 +1,72 @@
+using System;
+using System.Drawing;
+using System.Web;
+using System.Web.SessionState;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+using ObraLio.BusEntity;
+using ObraLio.BusFacade;
+namespace ObraLio.UICode
+{
+	/// <summary>
+	///	forgetpwd 的摘要说明
+	/// </summary>
+	public class forgetpwd : ObraLio.UICode.UIBase
+	{
+		protected System.Web.UI.WebControls.TextBox txtusername;
+		protected System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator1;
+		protected System.Web.UI.WebControls.TextBox txtNumber;
+		protected System.Web.UI.WebControls.Image Image1;
+		protected System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator3;
+		protected System.Web.UI.WebControls.Button Button1;
+		protected System.Web.UI.HtmlControls.HtmlTable Table2;
+
+
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+			// 在此处放置用户代码以初始化页面
+			
+		}
+
+		#region Web 窗体设计器生成的代码
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: 该调用是 ASP.NET Web 窗体设计器所必需的。
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		/// 设计器支持所需的方法 - 不要使用代码编辑器修改
+		/// 此方法的内容。
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.Button1.Click += new System.EventHandler(this.Button1_Click);
+			this.Load += new System.EventHandler(this.Page_Load);
+
+		}
+		#endregion
+
+		private void Button1_Click(object sender, System.EventArgs e)
+		{
+			if(Session["randomNumber"]!=null && txtNumber.Text==Session["randomNumber"].ToString())
+			{
+				if(User_MstFac.CheckUserUsed(txtusername.Text))
+				{
+					Session["forgetkeyuser"]=txtusername.Text;
+					Response.Redirect("getAnswer.aspx");
+				}
+				else
+					this.Page.RegisterClientScriptBlock("error","<script>alert('错误.该用户不存在')</script>");
+			}
+			else
+				this.Page.RegisterClientScriptBlock("error","<script>alert('验证码错误.')</script>");
+		
+		
+		}
+	}
+}

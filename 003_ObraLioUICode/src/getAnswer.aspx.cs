@@ -1,0 +1,85 @@
+using System;
+using System.Web;
+using System.Web.SessionState;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+using ObraLio.BusEntity;
+using ObraLio.BusFacade;
+using ObraLio.Common;
+
+namespace ObraLio.UICode
+{
+	/// <summary>
+	///	getAnswer 的摘要说明。
+	/// </summary>
+	public class getAnswer : ObraLio.UICode.UIBase
+	{
+		protected System.Web.UI.WebControls.TextBox txtanswer;
+		protected System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator1;
+		protected System.Web.UI.WebControls.Button Button1;
+		protected System.Web.UI.HtmlControls.HtmlTable Table2;
+		protected System.Web.UI.WebControls.Label tusername;
+		protected System.Web.UI.WebControls.Label task;
+	
+
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+			// 在此处放置用户代码以初始化页面
+			if(!IsPostBack)
+			{
+				if(Session["forgetkeyuser"]==null)
+					Response.Write("<script>alert('用户名不存在.');window.location='forgetpwd.aspx';</script>");
+				else
+				{
+					string userName=Session["forgetkeyuser"].ToString();
+					User_Mst um=User_MstFac.GetUser_Mst(userName);
+					task.Text=um.Question;
+					tusername.Text=userName;
+				}
+			}
+		}
+
+		#region Web 窗体设计器生成的代码
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: 该调用是 ASP.NET Web 窗体设计器所必需的。
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		/// 设计器支持所需的方法 - 不要使用代码编辑器修改
+		/// 此方法的内容。
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.Button1.Click += new System.EventHandler(this.Button1_Click);
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+		#endregion
+
+		private void Button1_Click(object sender, System.EventArgs e)
+		{
+			if(Session["forgetkeyuser"]==null)
+				Response.Write("<script>alert('用户名不存在.');window.location='forgetpwd.aspx';</script>");
+			else
+			{
+				string userName=Session["forgetkeyuser"].ToString();
+				User_Mst um=User_MstFac.GetUser_Mst(userName);
+				if(txtanswer.Text==um.Answer)
+				{
+					Session["checkanswer"]=true;
+					Response.Redirect("changePwd.aspx");
+				}
+				else
+				{
+					Session["forgetkeyuser"]=null;
+					Response.Write("<script>alert('用户名不存在.');window.location='forgetpwd.aspx';</script>");
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Web;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+using ObraLio.ObraLioUI.common ;
+namespace ObraLio.ObraLioUI.inc
+{
+	/// <summary>
+	///		head 的摘要说明。
+	/// </summary>
+	public class head : System.Web.UI.UserControl
+	{
+		 
+		protected string WebName="";
+		protected string WebUrl="";
+		protected string Logo="";
+
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+			BusEntity.SystemConfig SysConfigBus=new ObraLio.BusEntity.SystemConfig();
+			WebName=SysConfigBus.WebName;
+			WebUrl=SysConfigBus.WebURL;
+			Logo=SysConfigBus.Logo;
+ 
+		}
+
+		#region Web 窗体设计器生成的代码
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: 该调用是 ASP.NET Web 窗体设计器所必需的。
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		/// 设计器支持所需的方法 - 不要使用代码编辑器修改
+		/// 此方法的内容。
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+		#endregion
+	}
+}

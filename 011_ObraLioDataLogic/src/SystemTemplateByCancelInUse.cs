@@ -1,0 +1,21 @@
+using System.Data.SqlClient;
+namespace ObraLio.DataLogic
+{
+	/// <summary>
+	/// Runs the procedure with no arguments.
+	/// </summary>
+	public class SystemTemplateByCancelInUse : BaseExecute
+	{
+		public SystemTemplateByCancelInUse()
+		{
+			InitCommand("SystemTemplateByCancelInUse");
+			ConfigParameter();
+		}
+		/// <summary>
+		/// Left empty because the procedure takes no parameters.
+		/// </summary>
+		public void ConfigParameter()
+		{
+		}
+	}
+}

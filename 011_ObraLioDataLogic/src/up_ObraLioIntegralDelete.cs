@@ -1,0 +1,53 @@
+namespace ObraLio.DataLogic
+{
+    /// <summary>
+    /// Runs up_ObraLioIntegralDelete, which removes a point record by its RowID.
+    /// </summary>
+    public class up_ObraLioIntegralDelete : BaseExecute
+    {
+        private System.Data.SqlClient.SqlParameter parameterRowID;
+        
+        /// <summary>
+        /// dalc:generated function
+        /// [up_ObraLioIntegralDelete] 的构造函数
+        /// </summary> 
+        public up_ObraLioIntegralDelete() : base()
+        {
+            // The command is bound to this procedure name before its single parameter is added.
+            InitCommand("up_ObraLioIntegralDelete");
+            ConfigParameter();
+        }
+        
+        #region Parameter Properties
+
+        /// <summary>
+        /// dalc:generated property setter for procedure up_ObraLioIntegralDelete parameter @RowID
+        /// <para>参数 [@RowID] 的设置和获取接口（输入，有默认值），类型 [int]</para>
+        /// </summary>
+        public int RowID
+        {
+            // Reading RowID before setting it throws InvalidCastException, because Value starts as
+            // DBNull.
+            get {  return (int)this.parameterRowID.Value; }
+            set {  this.parameterRowID.Value = value; }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// dalc:generated method [up_ObraLioIntegralDelete.ConfigParameter]
+        /// <para>配置存储过程 [up_ObraLioIntegralDelete] 的输入输出参数</para>
+        /// </summary>
+        public void ConfigParameter()
+        {
+            this.parameterRowID = new System.Data.SqlClient.SqlParameter();
+            this.parameterRowID.ParameterName = "@RowID";
+            this.parameterRowID.SqlDbType = System.Data.SqlDbType.Int;
+            this.parameterRowID.Size = 4;
+            this.parameterRowID.Direction = System.Data.ParameterDirection.Input;
+            // If RowID is never set, the procedure runs with a NULL key.
+            this.parameterRowID.Value = System.DBNull.Value;
+            this.m_cmd.Parameters.Add(this.parameterRowID);
+        }
+    }
+}
