@@ -97,7 +97,7 @@ namespace ObraLio.UICode
 						return;
 					}
 				}
-				UserFav uf= new UserFav();
+				ObraLio.BusEntity.UserFav uf= new ObraLio.BusEntity.UserFav();
 				uf.Fav_Title = txtFav_title.Text;
 				uf.Fav_URL = txtFav_URL.Text;
 				uf.User_ID = User_MstFac.GetUser_Mst(LoginUserName()).RowID;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections;
-using ObraLio.UICode.common;
+using ObraLio.ObraLioUI.common;
 using System.Web;
 using System.Web.SessionState;
 using System.Web.UI;
@@ -140,11 +140,11 @@ namespace ObraLio.UICode
 
 		protected string buildURL(object obj)
 		{
-			return ObraLio.UICode.common.buildURL.buildAskViewListURL(obj);
+			return ObraLio.ObraLioUI.common.buildURL.buildAskViewListURL(obj);
 		}
 		protected string buildContentURL(object obj)
 		{
-			return ObraLio.UICode.common.buildURL.buildUsviewContentURL(obj);
+			return ObraLio.ObraLioUI.common.buildURL.buildUsviewContentURL(obj);
 		}
 		#endregion
 

@@ -41,7 +41,7 @@ namespace ObraLio.UICode
 		}
 		private void binddata()
 		{
-			UserMsg um=UserMsgFac.GetEntity(int.Parse( Request["id"]));
+			ObraLio.BusEntity.UserMsg um=UserMsgFac.GetEntity(int.Parse( Request["id"]));
 			txtcontent.Text=um.MsgContent;
 			txtFrom.Text=User_MstFac.GetUser_Mst(um.MsgFrom).Username;
 			txtInputTime.Text=um.InputTime.ToString();

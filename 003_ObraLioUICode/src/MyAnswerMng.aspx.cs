@@ -121,11 +121,11 @@ namespace ObraLio.UICode
 		}
 		protected string buildURL(object obj)
 		{
-			return ObraLio.UICode.common.buildURL.buildAskViewListURL(obj);
+			return ObraLio.ObraLioUI.common.buildURL.buildAskViewListURL(obj);
 		}
 		protected string buildContentURL(object obj)
 		{
-			return ObraLio.UICode.common.buildURL.buildUsviewContentURL(obj);
+			return ObraLio.ObraLioUI.common.buildURL.buildUsviewContentURL(obj);
 		}
 	}
 }

@@ -70,7 +70,7 @@ namespace ObraLio.UICode
 		}
 		protected string getReplyCount(object id)
 		{
-			return commFac.GetCommonSQL("select count(1) from ObraLioAnswer where DelFlag=0 and Iaskid ="+int.Parse(id.ToString()).ToString()).Rows[0][0].ToString();
+			return commFac.GetCommonSQL("select count(1) from ObraLioAnswer where DelFlag=0 and ObraLioID ="+int.Parse(id.ToString()).ToString()).Rows[0][0].ToString();
 		}
 		public  bool checkLogin()
 		{
@@ -174,15 +174,15 @@ namespace ObraLio.UICode
 			switch(obj.ToString())
 			{
 				case "0":
-					return "<img src='template/" + SystemTemplate.getInUsefloar() + "/images/state0.jpg'/>";
+					return "<img src='template/" + ObraLio.BusRule.SystemTemplate.getInUsefloar() + "/images/state0.jpg'/>";
 				case "1":
-					return "<img src='template/" + SystemTemplate.getInUsefloar() + "/images/state1.jpg'/>";
+					return "<img src='template/" + ObraLio.BusRule.SystemTemplate.getInUsefloar() + "/images/state1.jpg'/>";
 				case "2":
-					return "<img src='template/" + SystemTemplate.getInUsefloar() + "/images/state2.jpg'/>";
+					return "<img src='template/" + ObraLio.BusRule.SystemTemplate.getInUsefloar() + "/images/state2.jpg'/>";
 				case "3":
-					return "<img src='template/" + SystemTemplate.getInUsefloar() + "/images/state3.jpg'/>";
+					return "<img src='template/" + ObraLio.BusRule.SystemTemplate.getInUsefloar() + "/images/state3.jpg'/>";
 				case "4":
-					return "<img src='template/" + SystemTemplate.getInUsefloar() + "/images/state4.jpg'/>";	
+					return "<img src='template/" + ObraLio.BusRule.SystemTemplate.getInUsefloar() + "/images/state4.jpg'/>";	
 			}
 			return "";
 		}

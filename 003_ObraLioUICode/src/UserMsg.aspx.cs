@@ -35,7 +35,7 @@ namespace ObraLio.UICode
 		private void binddata()
 		{
 			int themecount = 0;
-			DataTable dt = UserMsgFac.GetList( User_MstFac.GetUser_Mst(LoginUserName()).RowID ,AspNetPager1.CurrentPageIndex, AspNetPager1.PageSize, ref themecount );
+			DataTable dt = UserMsgFac.GetList( User_MstFac.GetUser_Mst(LoginUserName()).RowID ,AspNetPager1.CurrentPageIndex, AspNetPager1.PageSize, out themecount );
 			DataGrid1.DataSource = dt;
 			AspNetPager1.RecordCount = themecount;
 			DataGrid1.DataBind();

@@ -5,7 +5,7 @@ using ObraLio.BusEntity;
 using ObraLio.BusRule;
 using ObraLio.BusFacade;
 using System.Data;
-using ObraLio.UICode.common;
+using ObraLio.ObraLioUI.common;
 using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -126,7 +126,7 @@ namespace ObraLio.UICode
 				txtAskContent.Text=obj.AskContent;
 				txtAskTime.Text=obj.AskTime.ToString();
 
-				txtUserName.Text="<a href='userInfo.aspx?userid="+HttpUtility.UrlEncode(obj.UserName)+"'>"+Server.HtmlEncode(obj.Use_Username)+"</a>";
+				txtUserName.Text="<a href='userInfo.aspx?userid="+HttpUtility.UrlEncode(obj.UserName.ToString())+"'>"+Server.HtmlEncode(obj.Use_Username)+"</a>";
 				txtViewCount.Text=obj.ViewCount.ToString();;
 				txtAskIntegral.Text=obj.AskIntegral.ToString() ;
 				Imgmooding.ImageUrl="~/moodimg/"+obj.Mood;
@@ -186,7 +186,7 @@ namespace ObraLio.UICode
 				ObraLioReplaySearchkey objAnswerKey=new ObraLioReplaySearchkey();
 				objAnswerKey.ObraLioID=rowID;
 				long rec=0;
-				DataTable dsAnswer=ObraLioAnswerFac.GetObraLioAnswerList(objAnswerKey,ref rec);
+				DataTable dsAnswer=ObraLioAnswerFac.GetObraLioAnswerList(objAnswerKey,out rec);
 				foreach (DataRow drr in dsAnswer.Rows)
 				{
 					if(drr["Username"].ToString()==LoginUserName())
@@ -226,7 +226,7 @@ namespace ObraLio.UICode
 			string pathStr="";
 			for(int i=0;i<ary.Count;i++)
 			{
-				pathStr+="<a href =\""+common.buildURL.buildAskViewListURL(((AskClass)ary[i]).RowID.ToString()).Replace("~/","")+"\">"+((AskClass)ary[i]).ClassType+"</a>->";
+				pathStr+="<a href =\""+ObraLio.ObraLioUI.common.buildURL.buildAskViewListURL(((AskClass)ary[i]).RowID.ToString()).Replace("~/","")+"\">"+((AskClass)ary[i]).ClassType+"</a>->";
 			}
 			
 			ObraLioContent objObraLioContent=ObraLioContentFac.GetObraLioContent(rowID);
@@ -241,7 +241,7 @@ namespace ObraLio.UICode
 			long rec=0;
 			ObraLioReplaySearchkey objAnswerKey=new ObraLioReplaySearchkey();
 			objAnswerKey.ObraLioID=rowID;
-			DataTable dsAnswer=ObraLioAnswerFac.GetObraLioAnswerList(objAnswerKey,ref rec);
+			DataTable dsAnswer=ObraLioAnswerFac.GetObraLioAnswerList(objAnswerKey,out rec);
 
 			DataRow objAnswerbest=null;
 			bool ifavbest=false;

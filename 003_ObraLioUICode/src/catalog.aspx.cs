@@ -11,7 +11,7 @@ using ObraLio.BusRule;
 using ObraLio.BusFacade;
 using ObraLio.Common;
 using ObraLio;
-using ObraLio.UICode.common;
+using ObraLio.ObraLioUI.common;
 
 namespace ObraLio.UICode
 {
@@ -51,7 +51,7 @@ namespace ObraLio.UICode
 		}
 		protected string buildURL(object obj)
 		{
-			return ObraLio.UICode.common.buildURL.buildAskViewListURL(obj);
+			return ObraLio.ObraLioUI.common.buildURL.buildAskViewListURL(obj);
 		}
 
 		#region Web 窗体设计器生成的代码

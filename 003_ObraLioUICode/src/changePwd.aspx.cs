@@ -65,7 +65,7 @@ namespace ObraLio.UICode
 				string username=Session["forgetkeyuser"].ToString();
 				User_Mst entity=User_MstFac.GetUser_Mst(username);	
 				
-				entity.PowerPwd=OnString.MD5exchange(txtpwd.Text);
+				entity.PowerPwd=ObraLio.Common.Chars.setPassword(txtpwd.Text);
 				if (ObraLio.BusRule.User_MstRul.UpdateUser_MstEntity(entity))
 				{	
 					Session["forgetkeyuser"]=null;

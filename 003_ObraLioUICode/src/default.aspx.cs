@@ -9,7 +9,7 @@ using System.Data;
 using ObraLio.BusEntity;
 using ObraLio.BusRule;
 using ObraLio.BusFacade;
-using ObraLio.UICode.common;
+using ObraLio.ObraLioUI.common;
 
 namespace ObraLio.UICode
 {

@@ -38,7 +38,7 @@ namespace ObraLio.UICode
 		}
 		protected string getUserAnswerCount(object obj)
 		{
-			return commFac.GetCommonSQL("select count(1) from iaskanswer where answeruser=" + int.Parse(obj.ToString()).ToString()).Rows[0][0].ToString();
+			return commFac.GetCommonSQL("select count(1) from ObraLioAnswer where answeruser=" + int.Parse(obj.ToString()).ToString()).Rows[0][0].ToString();
 		}
 		#endregion
 

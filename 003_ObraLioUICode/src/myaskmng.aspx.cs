@@ -214,11 +214,11 @@ namespace ObraLio.UICode
 		}
 		protected string buildURL(object obj)
 		{
-			return ObraLio.UICode.common.buildURL.buildAskViewListURL(obj);
+			return ObraLio.ObraLioUI.common.buildURL.buildAskViewListURL(obj);
 		}
 		protected string buildContentURL(object obj)
 		{
-			return ObraLio.UICode.common.buildURL.buildUsviewContentURL(obj);
+			return ObraLio.ObraLioUI.common.buildURL.buildUsviewContentURL(obj);
 		}
 			
 		#region Web 窗体设计器生成的代码

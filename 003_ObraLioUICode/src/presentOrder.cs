@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Web;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using ObraLio.DataEntity;
 using ObraLio.BusEntity;
 using ObraLio.BusFacade;
 using ObraLio.BusRule;

@@ -163,12 +163,12 @@ namespace ObraLio.UICode
 
 		protected  string buildURL(object obj)
 		{
-			return ObraLio.UICode.common.buildURL.buildAskViewListURL(obj);
+			return ObraLio.ObraLioUI.common.buildURL.buildAskViewListURL(obj);
 		}
 
 		protected  string buildContentURL(object obj)
 		{
-			return ObraLio.UICode.common.buildURL.buildUsviewContentURL(obj);
+			return ObraLio.ObraLioUI.common.buildURL.buildUsviewContentURL(obj);
 		}
 
 		protected  string getClassName(object ClassID)

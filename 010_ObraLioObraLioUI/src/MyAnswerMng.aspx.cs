@@ -27,7 +27,7 @@ using Wuqi.Webdiyer;
         private void databind()
         {
             long tot = 0;
-            DataGrid1.DataSource = BusFacade.ObraLioContentFac.GetObraLioContentbyAnswer(User_MstFac.GetUser_Mst(LoginUserName()).RowID.ToString(), Pager.CurrentPageIndex, 20, ref tot);
+            DataGrid1.DataSource = BusFacade.ObraLioContentFac.GetObraLioContentbyAnswer(User_MstFac.GetUser_Mst(LoginUserName()).RowID.ToString(), Pager.CurrentPageIndex, 20, out tot);
             DataGrid1.DataBind();
             Pager.RecordCount = (int)tot;
             Pager.PageSize = 20;

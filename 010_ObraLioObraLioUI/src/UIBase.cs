@@ -37,7 +37,7 @@ namespace ObraLio.ObraLioUI
 
 		protected string getReplyCount(object id)
 		{
-			return commFac.GetCommonSQL("select count(1) from ObraLioAnswer where DelFlag=0 and Iaskid ="+Convert.ToInt64(id).ToString()).Rows[0][0].ToString();
+			return commFac.GetCommonSQL("select count(1) from ObraLioAnswer where DelFlag=0 and ObraLioID ="+Convert.ToInt64(id).ToString()).Rows[0][0].ToString();
 		}	
 
 

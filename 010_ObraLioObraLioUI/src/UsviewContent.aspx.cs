@@ -91,7 +91,7 @@ namespace ObraLio.ObraLioUI
         //生成数据表格
         ObraLioReplaySearchkey key=new ObraLioReplaySearchkey();
         key.ObraLioID = rowID;
-        DataTable dt = ObraLioAnswerFac.GetObraLioAnswerList(key, ref totalRecords);
+        DataTable dt = ObraLioAnswerFac.GetObraLioAnswerList(key, out totalRecords);
         bool hasbest = false;
         for(int i=0; i<dt.Rows.Count; i++)
         {

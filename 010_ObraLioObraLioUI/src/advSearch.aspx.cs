@@ -27,8 +27,8 @@ namespace ObraLio.ObraLioUI
 		protected System.Web.UI.WebControls.TextBox searchkey;
 		protected System.Web.UI.WebControls.DropDownList drptype;
 		protected System.Web.UI.WebControls.DropDownList drpstate;
-		protected Minedor.WebCtrlLib.WebCalendar btime;
-		protected Minedor.WebCtrlLib.WebCalendar etime;
+		protected FireControl.DateTimePicker btime;
+		protected FireControl.DateTimePicker etime;
 		protected System.Web.UI.WebControls.DropDownList drporder;
 		
 		private void Page_Load(object sender, System.EventArgs e)

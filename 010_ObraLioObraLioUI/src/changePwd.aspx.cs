@@ -54,7 +54,7 @@ namespace ObraLio.ObraLioUI
       }
       string user=Session["forgetkeyuser"].ToString();
       User_Mst u=User_MstFac.GetUser_Mst(user);
-      u.PowerPwd=Minedor.ClassLibrary.OnString.MD5exchange(txtpwd.Text);
+      u.PowerPwd=ObraLio.Common.Chars.setPassword(txtpwd.Text);
       if(User_MstRul.UpdateUser_MstEntity(u))
       {
         Session["forgetkeyuser"]=null;

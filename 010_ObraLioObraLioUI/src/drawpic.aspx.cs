@@ -13,7 +13,7 @@ namespace ObraLio.ObraLioUI
 	
 	    private void Page_Load(object sender, System.EventArgs e)
 		{
-            int numSeq = ObraLio.Common.Chars.getRandomNumber();
+            ObraLio.Common.Chars.getRandomNumber();
             Bitmap VBitmap = new Bitmap(62, 20);
             Graphics VGraphics = Graphics.FromImage(VBitmap);
             VGraphics.FillRectangle(new SolidBrush(Color.Wheat),

@@ -29,14 +29,14 @@ using Wuqi.Webdiyer;
             q.TypeID = 7;
             q.PageIndex = AspNetPager1.CurrentPageIndex;
             q.PageSize = AspNetPager1.PageSize;
-            DataGrid2.DataSource = User_MstFac.GetUser_MstList(q, ref tot);
+            DataGrid2.DataSource = User_MstFac.GetUser_MstList(q, out tot);
             DataGrid2.DataBind();
             AspNetPager1.RecordCount = (int)tot;
         }
         protected string getUserAnswerCount(object obj)
         {
 
-            return commFac.GetCommonSQL("select count(1) from iaskanswer where answeruser=" + Convert.ToInt64(obj).ToString()).Rows[0][0].ToString();
+            return commFac.GetCommonSQL("select count(1) from ObraLioAnswer where answeruser=" + Convert.ToInt64(obj).ToString()).Rows[0][0].ToString();
         }
 
 		#region Web 窗体设计器生成的代码

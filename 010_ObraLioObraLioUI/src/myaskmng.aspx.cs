@@ -31,7 +31,7 @@ namespace ObraLio.ObraLioUI
         private void databind()
         {
             long tot = 0;
-            DataGrid1.DataSource = ObraLio.BusFacade.ObraLioContentFac.GetObraLioContentList(serachkey, ref tot);
+            DataGrid1.DataSource = ObraLio.BusFacade.ObraLioContentFac.GetObraLioContentList(serachkey, out tot);
             DataGrid1.DataBind();
             Pager.RecordCount = (int)tot;
             Pager.PageSize = 20;

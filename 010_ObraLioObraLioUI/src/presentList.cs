@@ -32,7 +32,7 @@ namespace ObraLio.ObraLioUI {
 			if(txtintNum.Text!="")
 				Intnum=int.Parse(txtintNum.Text);
 			long recordCount = 0;
-			DataGrid1.DataSource=presentFac.GetpresentList(txtpresenttitle.Text,Intnum,"",1,0,AspNetPager1.CurrentPageIndex,AspNetPager1.PageSize,ref recordCount);
+			DataGrid1.DataSource=presentFac.GetpresentList(txtpresenttitle.Text,Intnum,"",1,0,AspNetPager1.CurrentPageIndex,AspNetPager1.PageSize,out recordCount);
 			this.AspNetPager1.RecordCount=(int)recordCount;
 			this.DataGrid1.DataBind();
 

@@ -14,7 +14,7 @@ using ObraLio.Common;
 
 namespace ObraLio.ObraLioUI.admin
 {
-	public class ArticleType : ObraLio.BaseClasses.UIBase
+	public class ArticleType : ObraLio.ObraLioUI.UIBase
 	{
 		protected System.Web.UI.WebControls.DataGrid DataGrid1;
 		protected System.Web.UI.WebControls.TextBox txttypename;

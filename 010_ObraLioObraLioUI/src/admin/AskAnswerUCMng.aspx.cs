@@ -9,11 +9,10 @@ using Wuqi.Webdiyer;
 using ObraLio.BusFacade;
 using ObraLio.BusEntity;
 using ObraLio.BusRule;
-using ObraLio.DataEntity;
 
 namespace ObraLio.ObraLioUI.admin
 {
-    public class AskAnswerUCMng : ObraLio.BaseClasses.UIBase
+    public class AskAnswerUCMng : ObraLio.ObraLioUI.UIBase
 	{
         protected AspNetPager Pager;
         protected System.Web.UI.WebControls.Button btndelete;
@@ -52,7 +51,7 @@ namespace ObraLio.ObraLioUI.admin
             long RecordCount = 0;
             // RecordCount is filled through the ref argument and sets how many pages the pager
             // shows.
-            this.DataGrid1.DataSource=ObraLioAnswerUCFac.GetObraLioAnswerUCList(Pager.CurrentPageIndex,Pager.PageSize,ref RecordCount);
+            this.DataGrid1.DataSource=ObraLioAnswerUCFac.GetObraLioAnswerUCList(Pager.CurrentPageIndex,Pager.PageSize,out RecordCount);
             Pager.RecordCount = (int)RecordCount;
             this.DataGrid1.DataBind();
         }

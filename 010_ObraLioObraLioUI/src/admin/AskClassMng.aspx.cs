@@ -10,7 +10,7 @@ using ObraLio.BusFacade;
 
 namespace ObraLio.ObraLioUI.admin
 {
-    public class AskClassMng : ObraLio.BaseClasses.UIBase
+    public class AskClassMng : ObraLio.ObraLioUI.UIBase
     {
         protected System.Web.UI.WebControls.DropDownList drpRootClassList;
         protected System.Web.UI.HtmlControls.HtmlGenericControl AskClass;

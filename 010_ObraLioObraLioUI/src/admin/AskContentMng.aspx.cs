@@ -33,8 +33,8 @@ namespace ObraLio.ObraLioUI.admin
  protected System.Web.UI.WebControls.DropDownList drpIsTitle;
  protected System.Web.UI.WebControls.DropDownList drpSiteTitle;
  protected System.Web.UI.WebControls.DropDownList drpIsDel;
- protected Minedor.WebCtrlLib.WebCalendar btime;
- protected Minedor.WebCtrlLib.WebCalendar etime;
+ protected FireControl.DateTimePicker btime;
+ protected FireControl.DateTimePicker etime;
  protected System.Web.UI.WebControls.Button Button2;
 
  private void Page_Load(object sender, System.EventArgs e)

@@ -7,7 +7,7 @@ namespace ObraLio.ObraLioUI.admin
     using ObraLio.BusRule;
 
 
-    using Minedor.WebCtrlLib;
+    using FireControl;
 
 
     using ObraLio.BusFacade;

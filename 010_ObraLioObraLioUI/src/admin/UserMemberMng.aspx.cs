@@ -133,7 +133,7 @@ namespace ObraLio.ObraLioUI.admin
             obj.TypeID = int.Parse(TypeList.SelectedValue);
             obj.UserName = txtUser.Text;
             
-            DataGrid1.DataSource = User_MstFac.GetUser_MstList(obj, ref totalcount);
+            DataGrid1.DataSource = User_MstFac.GetUser_MstList(obj, out totalcount);
             // The total comes back as a long and is cast to int for the pager.
             Pager.RecordCount = (int)totalcount;
             Pager.CustomInfoText = "共<font color='red'>" + totalcount + "</font>条记录";
@@ -166,7 +166,7 @@ namespace ObraLio.ObraLioUI.admin
             // changing page runs the regular filter search instead.
             obj.PageIndex = 1;
             obj.PageSize = 100;
-            DataGrid1.DataSource = User_MstFac.GetUser_MstList(obj, ref totalcount);
+            DataGrid1.DataSource = User_MstFac.GetUser_MstList(obj, out totalcount);
             Pager.RecordCount = (int)totalcount;
             Pager.CustomInfoText = "共<font color='red'>" + totalcount + "</font>条记录";
             DataGrid1.DataBind();

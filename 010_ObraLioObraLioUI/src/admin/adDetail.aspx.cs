@@ -23,7 +23,7 @@ namespace ObraLio.ObraLioUI.admin
 		protected System.Web.UI.WebControls.TextBox txtAskClass;
 		protected System.Web.UI.WebControls.TextBox txtDefaultad;
 		protected System.Web.UI.WebControls.TextBox txtDefaultadLink;
-		protected Minedor.WebCtrlLib.WebCalendar txtoverTime;
+		protected FireControl.DateTimePicker txtoverTime;
 		protected System.Web.UI.HtmlControls.HtmlInputHidden vClass;
 
 

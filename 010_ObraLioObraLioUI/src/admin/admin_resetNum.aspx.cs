@@ -59,19 +59,19 @@ namespace ObraLio.ObraLioUI.admin
 			DataGrid1.DataBind();
 			long count=0;
 			UsUserSearchKey us=new UsUserSearchKey();
-			User_MstFac.GetUser_MstList(us,ref count);
+			User_MstFac.GetUser_MstList(us,out count);
 			this.Label1.Text=count.ToString();
 			us.IsAuditFlag=1;
-			User_MstFac.GetUser_MstList(us,ref count);
+			User_MstFac.GetUser_MstList(us,out count);
 			this.Label2.Text=count.ToString();
 
 			DataGrid2.DataSource=ObraLioContentFac.CountContentbyType();
 			DataGrid2.DataBind();
 			ObraLioContentSearchkey ics=new ObraLioContentSearchkey();
-			ObraLioContentFac.GetObraLioContentList(ics,ref count);
+			ObraLioContentFac.GetObraLioContentList(ics,out count);
 			this.Label5.Text=count.ToString();
 			ObraLioReplaySearchkey iap= new ObraLioReplaySearchkey();
-			ObraLioAnswerFac.GetObraLioAnswerList(iap,ref count);
+			ObraLioAnswerFac.GetObraLioAnswerList(iap,out count);
 			this.Label6.Text=count.ToString();
 		}
 

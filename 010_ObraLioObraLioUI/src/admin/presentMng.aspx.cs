@@ -54,7 +54,7 @@ namespace ObraLio.ObraLioUI.admin
             if (txtintNum.Text != "")
                 intCount = int.Parse(txtintNum.Text);
             long totcount = 0;
-            DataGrid1.DataSource = presentFac.GetpresentList(txtpresenttitle.Text, intCount, "", Convert.ToByte(int.Parse(txtIsUp.SelectedValue)), 0, AspNetPager1.CurrentPageIndex, AspNetPager1.PageSize, ref totcount);
+            DataGrid1.DataSource = presentFac.GetpresentList(txtpresenttitle.Text, intCount, "", Convert.ToByte(int.Parse(txtIsUp.SelectedValue)), 0, AspNetPager1.CurrentPageIndex, AspNetPager1.PageSize, out totcount);
             AspNetPager1.RecordCount = (int)totcount;
             DataGrid1.DataBind();
         }

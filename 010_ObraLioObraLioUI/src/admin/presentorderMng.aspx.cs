@@ -10,7 +10,7 @@ namespace ObraLio.ObraLioUI.admin
     using ObraLio.BusEntity;
     using ObraLio.DataEntity;
     using ObraLio.BusRule;
-    using Minedor.WebCtrlLib;
+    using FireControl;
 
 
     public class presentorderMng: UIBase
@@ -18,8 +18,8 @@ namespace ObraLio.ObraLioUI.admin
         protected System.Web.UI.WebControls.DropDownList txtIsUp;
         protected System.Web.UI.WebControls.Button Button1;
         protected System.Web.UI.WebControls.DataGrid DataGrid1;
-        protected WebCalendar begintime;
-        protected WebCalendar endTime;
+        protected DateTimePicker begintime;
+        protected DateTimePicker endTime;
         protected Wuqi.Webdiyer.AspNetPager AspNetPager1;
 
 
@@ -56,7 +56,7 @@ namespace ObraLio.ObraLioUI.admin
             if (endTime.DateText != "")
                 endDate = DateTime.Parse(endTime.DateText);
             long totcount = 0;
-            DataGrid1.DataSource = presentorderFac.GetpresentorderList(begindate, endDate, Convert.ToByte(int.Parse(txtIsUp.SelectedValue)), AspNetPager1.CurrentPageIndex, AspNetPager1.PageSize, ref totcount);
+            DataGrid1.DataSource = presentorderFac.GetpresentorderList(begindate, endDate, Convert.ToByte(int.Parse(txtIsUp.SelectedValue)), AspNetPager1.CurrentPageIndex, AspNetPager1.PageSize, out totcount);
             AspNetPager1.RecordCount = (int)totcount;
             DataGrid1.DataBind();
         }

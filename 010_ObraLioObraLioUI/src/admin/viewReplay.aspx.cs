@@ -29,8 +29,8 @@ namespace ObraLio.ObraLioUI.admin
 		protected System.Web.UI.WebControls.Button Button7;
 		protected System.Web.UI.WebControls.Button Button8;
 		protected System.Web.UI.WebControls.DropDownList drpIsDel;
-		protected Minedor.WebCtrlLib.WebCalendar btime;
-		protected Minedor.WebCtrlLib.WebCalendar etime;
+		protected FireControl.DateTimePicker btime;
+		protected FireControl.DateTimePicker etime;
 		protected System.Web.UI.WebControls.TextBox txtUserName;
 		protected System.Web.UI.WebControls.TextBox txtTitle;
 		protected ObraLio.ObraLioUI.common.head Head1;

@@ -10,7 +10,6 @@ namespace ObraLio.ObraLioUI.inc
 	using ObraLio.BusEntity;
 	using ObraLio.BusRule;
 	using ObraLio.Common;
-	using ObraLio.DataEntity;
 	/// <summary>
 	///		Ususerlogin 的摘要说明。
 	/// </summary>

@@ -1,0 +1,4 @@
+// Namespaces of the maker's libraries that using lines here name but whose members the site
+// does not call.
+namespace Minedor.Web.ValidateControls { }
+namespace Minedor.ClassLibrary { }
