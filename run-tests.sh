@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
-# Builds every part, starts the database side (MariaDB and the SQL Server stand-in) and runs the tests.
+# Builds every part, starts the database side (MariaDB and the SQL Server stand-in) and the web
+# site (scripts/site-start.sh), and runs the tests.
 set -eu
 cd "$(dirname "$0")"
-dotnet build ObraLio.sln -nologo -v q
-scripts/db-start.sh
+scripts/site-start.sh
 dotnet test tests/ObraLio.Tests --no-build -nologo

@@ -14,7 +14,6 @@ namespace ObraLio.ObraLioUI
 	{
 		private void Page_Load(object sender, System.EventArgs e)
 		{
-			Page.Controls.Add(Page.LoadControl("template/default/AskViewList.ascx"));
 		}
 
 		#region Web 窗体设计器生成的代码

@@ -17,13 +17,13 @@ namespace ObraLio.ObraLioUI
 		{
 			if (!IsPostBack )
 			{
-				if (Application["error"] =="")
+				if (Convert.ToString(Session["errmsg"]) == "")
 				{
 					Response.Redirect("default.aspx");
 				}
 				else
 				{
-					Label1.Text = Application["error"].ToString();
+					Label1.Text = Session["errmsg"].ToString();
 				}
 				
 			}

@@ -1,5 +1,6 @@
 // Stand-in for the outside URL rewriting library's URLRewriter.Config.RewriterConfiguration,
-// which no registry serves here. It reads the RewriterConfig section of Web.config
+// which no registry serves here: the rules of the RewriterConfig section of Web.config and the
+// module that applies them. The section reads
 // (<RewriterConfig><Rules><RewriterRule><LookFor/><SendTo/></RewriterRule></Rules></RewriterConfig>).
 using System.Collections.Generic;
 using System.Configuration;
@@ -24,7 +25,7 @@ namespace URLRewriter.Config
 	}
 
 	/// <summary>Reads the section; declare it in configSections with this type.</summary>
-	public class RewriterConfigSerializerSectionHandler : IConfigurationSectionHandler
+	public class RewriterSectionHandler : IConfigurationSectionHandler
 	{
 		public object Create(object parent, object configContext, XmlNode section)
 		{
@@ -37,6 +38,46 @@ namespace URLRewriter.Config
 				config.Rules.Add(rule);
 			}
 			return config;
+		}
+	}
+}
+
+namespace URLRewriter
+{
+	using System;
+	using System.Text.RegularExpressions;
+	using System.Web;
+	using URLRewriter.Config;
+
+	/// <summary>
+	/// Registered in Web.config: rewrites a request whose path matches a rule's LookFor
+	/// (an application-relative pattern such as ~/list(\d*)\.aspx) to the rule's SendTo.
+	/// </summary>
+	public class ModuleRewriter : IHttpModule
+	{
+		public void Init(HttpApplication app)
+		{
+			app.BeginRequest += Rewrite;
+		}
+
+		public void Dispose()
+		{
+		}
+
+		private static void Rewrite(object sender, EventArgs e)
+		{
+			HttpContext context = ((HttpApplication)sender).Context;
+			string path = context.Request.AppRelativeCurrentExecutionFilePath;
+			foreach (RewriterRule rule in RewriterConfiguration.GetConfig().Rules)
+			{
+				Regex lookFor = new Regex("^" + rule.LookFor + "$", RegexOptions.IgnoreCase);
+				if (!lookFor.IsMatch(path)) continue;
+				string sendTo = lookFor.Replace(path, rule.SendTo);
+				string query = context.Request.Url.Query;
+				if (query.Length > 1) sendTo += (sendTo.IndexOf('?') < 0 ? "?" : "&") + query.Substring(1);
+				context.RewritePath(sendTo);
+				return;
+			}
 		}
 	}
 }

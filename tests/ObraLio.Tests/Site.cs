@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Web;
+using System.Web.Security;
+
+namespace ObraLio.Tests
+{
+    /// <summary>
+    /// A browser for the tests: the site that scripts/site-start.sh serves on 127.0.0.1:8080, one
+    /// cookie jar per instance, and postbacks of the page's own form.
+    /// </summary>
+    public class Site
+    {
+        public const string Root = "http://127.0.0.1:8080/";
+        public CookieContainer Cookies = new CookieContainer();
+        /// <summary>The last page's address, after redirects.</summary>
+        public Uri Url;
+
+        public string Get(string path)
+        {
+            return Send((HttpWebRequest)WebRequest.Create(new Uri(new Uri(Root), path)), null);
+        }
+
+        /// <summary>
+        /// Posts the first server form of <paramref name="html"/> back to its action, with its
+        /// fields as they are, <paramref name="fields"/> changed, and <paramref name="button"/>
+        /// (a submit button's name) pressed; a name starting with "$" is raised through
+        /// __EVENTTARGET instead (link buttons, the pager: "$control name|argument").
+        /// </summary>
+        public string Post(string html, IDictionary<string, string> fields, string button)
+        {
+            Match form = Regex.Match(html, "<form[^>]*?action=\"([^\"]*)\"[^>]*>(.*?)</form>", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+            var values = new Dictionary<string, string>();
+            foreach (Match m in Regex.Matches(form.Groups[2].Value, "<input[^>]*>", RegexOptions.IgnoreCase))
+            {
+                string type = Attr(m.Value, "type").ToLower(), name = Attr(m.Value, "name");
+                if (name == "" || type == "submit" || type == "image" || type == "button") continue;
+                if ((type == "checkbox" || type == "radio") && m.Value.IndexOf("checked", StringComparison.OrdinalIgnoreCase) < 0) continue;
+                values[name] = HttpUtility.HtmlDecode(Attr(m.Value, "value"));
+            }
+            foreach (Match m in Regex.Matches(form.Groups[2].Value, "<textarea([^>]*)>(.*?)</textarea>", RegexOptions.Singleline | RegexOptions.IgnoreCase))
+                values[Attr(m.Groups[1].Value, "name")] = HttpUtility.HtmlDecode(m.Groups[2].Value);
+            foreach (Match m in Regex.Matches(form.Groups[2].Value, "<select([^>]*)>(.*?)</select>", RegexOptions.Singleline | RegexOptions.IgnoreCase))
+            {
+                MatchCollection options = Regex.Matches(m.Groups[2].Value, "<option([^>]*)>", RegexOptions.IgnoreCase);
+                string value = null;
+                foreach (Match o in options)
+                    if (value == null || o.Value.IndexOf("selected", StringComparison.OrdinalIgnoreCase) >= 0)
+                        value = HttpUtility.HtmlDecode(Attr(o.Value, "value"));
+                if (value != null) values[Attr(m.Groups[1].Value, "name")] = value;
+            }
+            if (fields != null)
+                foreach (var f in fields) values[f.Key] = f.Value;
+            if (button != null && button.StartsWith("$"))
+            {
+                string[] target = button.Substring(1).Split('|');
+                values["__EVENTTARGET"] = target[0];
+                values["__EVENTARGUMENT"] = target.Length > 1 ? target[1] : "";
+            }
+            else if (button != null)
+                values[button] = "submit";
+            var body = new StringBuilder();
+            foreach (var v in values)
+                body.Append(body.Length == 0 ? "" : "&").Append(HttpUtility.UrlEncode(v.Key)).Append('=').Append(HttpUtility.UrlEncode(v.Value ?? ""));
+            var request = (HttpWebRequest)WebRequest.Create(new Uri(Url, HttpUtility.HtmlDecode(form.Groups[1].Value)));
+            request.Method = "POST";
+            request.ContentType = "application/x-www-form-urlencoded";
+            return Send(request, Encoding.UTF8.GetBytes(body.ToString()));
+        }
+
+        /// <summary>Logs a member in through the login box of the home page.</summary>
+        public string LoginMember(string name, string password)
+        {
+            string html = Get("default.aspx");
+            return Post(html, Fields(html, "txtusername", name, "txtpassword", password), FieldName(html, "Button1"));
+        }
+
+        /// <summary>The administrator's cookie, made the way admin/adminLogin.aspx makes it.</summary>
+        public void AdminCookie(string name)
+        {
+            var ticket = new FormsAuthenticationTicket(1, name, DateTime.Now, DateTime.Now.AddMinutes(60), false, "");
+            Cookies.Add(new Cookie("AdminLoginIn", FormsAuthentication.Encrypt(ticket), "/", "127.0.0.1"));
+        }
+
+        /// <summary>The full form name of the control whose id ends in <paramref name="id"/>.</summary>
+        public static string FieldName(string html, string id)
+        {
+            Match m = Regex.Match(html, "name=\"([^\"]*[$:_]" + Regex.Escape(id) + ")\"");
+            if (!m.Success) m = Regex.Match(html, "name=\"(" + Regex.Escape(id) + ")\"");
+            if (!m.Success) throw new ArgumentException("no field " + id + " on the page");
+            return m.Groups[1].Value;
+        }
+
+        /// <summary>Pairs of (id, value), turned into full form names.</summary>
+        public static Dictionary<string, string> Fields(string html, params string[] idValues)
+        {
+            var d = new Dictionary<string, string>();
+            for (int i = 0; i < idValues.Length; i += 2)
+                d[FieldName(html, idValues[i])] = idValues[i + 1];
+            return d;
+        }
+
+        private static string Attr(string tag, string name)
+        {
+            Match m = Regex.Match(tag, "\\b" + name + "=\"([^\"]*)\"", RegexOptions.IgnoreCase);
+            return m.Success ? m.Groups[1].Value : "";
+        }
+
+        private string Send(HttpWebRequest request, byte[] body)
+        {
+            request.CookieContainer = Cookies;
+            request.AllowAutoRedirect = true;
+            if (body != null)
+                using (Stream s = request.GetRequestStream()) s.Write(body, 0, body.Length);
+            HttpWebResponse response;
+            try { response = (HttpWebResponse)request.GetResponse(); }
+            catch (WebException e) when (e.Response != null) { response = (HttpWebResponse)e.Response; }
+            using (response)
+            using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+            {
+                Url = response.ResponseUri;
+                string html = reader.ReadToEnd();
+                if ((int)response.StatusCode >= 500)
+                    throw new InvalidOperationException("HTTP " + (int)response.StatusCode + " at " + Url + "\n" + Regex.Replace(html, "<[^>]+>", " "));
+                return html;
+            }
+        }
+    }
+}
