@@ -4,7 +4,6 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Web;
 using System.Web.Security;
 
 namespace ObraLio.Tests
@@ -26,31 +25,32 @@ namespace ObraLio.Tests
         }
 
         /// <summary>
-        /// Posts the first server form of <paramref name="html"/> back to its action, with its
+        /// Posts the first server form of <paramref name="html"/> back to its action (or to the
+        /// page's own address where the form has none), with its
         /// fields as they are, <paramref name="fields"/> changed, and <paramref name="button"/>
         /// (a submit button's name) pressed; a name starting with "$" is raised through
         /// __EVENTTARGET instead (link buttons, the pager: "$control name|argument").
         /// </summary>
         public string Post(string html, IDictionary<string, string> fields, string button)
         {
-            Match form = Regex.Match(html, "<form[^>]*?action=\"([^\"]*)\"[^>]*>(.*?)</form>", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+            Match form = Regex.Match(html, "<form([^>]*)>(.*?)</form>", RegexOptions.Singleline | RegexOptions.IgnoreCase);
             var values = new Dictionary<string, string>();
             foreach (Match m in Regex.Matches(form.Groups[2].Value, "<input[^>]*>", RegexOptions.IgnoreCase))
             {
                 string type = Attr(m.Value, "type").ToLower(), name = Attr(m.Value, "name");
                 if (name == "" || type == "submit" || type == "image" || type == "button") continue;
                 if ((type == "checkbox" || type == "radio") && m.Value.IndexOf("checked", StringComparison.OrdinalIgnoreCase) < 0) continue;
-                values[name] = HttpUtility.HtmlDecode(Attr(m.Value, "value"));
+                values[name] = WebUtility.HtmlDecode(Attr(m.Value, "value"));
             }
             foreach (Match m in Regex.Matches(form.Groups[2].Value, "<textarea([^>]*)>(.*?)</textarea>", RegexOptions.Singleline | RegexOptions.IgnoreCase))
-                values[Attr(m.Groups[1].Value, "name")] = HttpUtility.HtmlDecode(m.Groups[2].Value);
+                values[Attr(m.Groups[1].Value, "name")] = WebUtility.HtmlDecode(m.Groups[2].Value);
             foreach (Match m in Regex.Matches(form.Groups[2].Value, "<select([^>]*)>(.*?)</select>", RegexOptions.Singleline | RegexOptions.IgnoreCase))
             {
                 MatchCollection options = Regex.Matches(m.Groups[2].Value, "<option([^>]*)>", RegexOptions.IgnoreCase);
                 string value = null;
                 foreach (Match o in options)
                     if (value == null || o.Value.IndexOf("selected", StringComparison.OrdinalIgnoreCase) >= 0)
-                        value = HttpUtility.HtmlDecode(Attr(o.Value, "value"));
+                        value = WebUtility.HtmlDecode(Attr(o.Value, "value"));
                 if (value != null) values[Attr(m.Groups[1].Value, "name")] = value;
             }
             if (fields != null)
@@ -65,8 +65,8 @@ namespace ObraLio.Tests
                 values[button] = "submit";
             var body = new StringBuilder();
             foreach (var v in values)
-                body.Append(body.Length == 0 ? "" : "&").Append(HttpUtility.UrlEncode(v.Key)).Append('=').Append(HttpUtility.UrlEncode(v.Value ?? ""));
-            var request = (HttpWebRequest)WebRequest.Create(new Uri(Url, HttpUtility.HtmlDecode(form.Groups[1].Value)));
+                body.Append(body.Length == 0 ? "" : "&").Append(WebUtility.UrlEncode(v.Key)).Append('=').Append(WebUtility.UrlEncode(v.Value ?? ""));
+            var request = (HttpWebRequest)WebRequest.Create(new Uri(Url, WebUtility.HtmlDecode(Attr(form.Groups[1].Value, "action"))));
             request.Method = "POST";
             request.ContentType = "application/x-www-form-urlencoded";
             return Send(request, Encoding.UTF8.GetBytes(body.ToString()));
@@ -79,11 +79,32 @@ namespace ObraLio.Tests
             return Post(html, Fields(html, "txtusername", name, "txtpassword", password), FieldName(html, "Button1"));
         }
 
-        /// <summary>The administrator's cookie, made the way admin/adminLogin.aspx makes it.</summary>
+        /// <summary>
+        /// The administrator's cookie, made the way admin/adminLogin.aspx makes it. Mono's
+        /// System.Web configuration takes over the process's appSettings once used, so the ticket
+        /// is made in an application domain of its own (and System.Web's HttpUtility is not used
+        /// here either).
+        /// </summary>
         public void AdminCookie(string name)
         {
-            var ticket = new FormsAuthenticationTicket(1, name, DateTime.Now, DateTime.Now.AddMinutes(60), false, "");
-            Cookies.Add(new Cookie("AdminLoginIn", FormsAuthentication.Encrypt(ticket), "/", "127.0.0.1"));
+            AppDomain domain = AppDomain.CreateDomain("forms", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                var maker = (TicketMaker)domain.CreateInstanceAndUnwrap(typeof(TicketMaker).Assembly.FullName, typeof(TicketMaker).FullName);
+                Cookies.Add(new Cookie("AdminLoginIn", maker.Encrypt(name), "/", "127.0.0.1"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        class TicketMaker : MarshalByRefObject
+        {
+            public string Encrypt(string name)
+            {
+                return FormsAuthentication.Encrypt(new FormsAuthenticationTicket(1, name, DateTime.Now, DateTime.Now.AddMinutes(60), false, ""));
+            }
         }
 
         /// <summary>The full form name of the control whose id ends in <paramref name="id"/>.</summary>
