@@ -82,6 +82,13 @@ SQL
   done
   touch "$stamp"
 fi
+# The installer (005_MinedorInstall) logs in to database master, as on SQL Server, and sends its
+# T-SQL there (MariaDB refuses it: no database is created), so obralio may use an empty master.
+sqlroot <<SQL
+CREATE DATABASE IF NOT EXISTS master;
+GRANT SELECT ON master.* TO 'obralio'@'127.0.0.1';
+GRANT SELECT ON master.* TO 'obralio'@'localhost';
+SQL
 
 # ---- the SQL Server stand-in
 tds_up() { (exec 3<>/dev/tcp/127.0.0.1/$tdsport) 2>/dev/null; }
