@@ -100,7 +100,7 @@ namespace ObraLio.UICode
 				ObraLio.BusEntity.UserFav uf= new ObraLio.BusEntity.UserFav();
 				uf.Fav_Title = txtFav_title.Text;
 				uf.Fav_URL = txtFav_URL.Text;
-				uf.User_ID = User_MstFac.GetUser_Mst(LoginUserName()).RowID;
+				uf.User_ID = User_MstFac.GetUser_Mst(checkLogin() ? LoginUserName() : txtUsername.Text).RowID;
 				if(UserFavRul.InsertEntity(uf))
 					msg2.Text = "<script>alert('添加成功');window.close();</script>";
 				else

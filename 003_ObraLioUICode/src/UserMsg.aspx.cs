@@ -63,6 +63,7 @@ namespace ObraLio.UICode
 		private void InitializeComponent()
 		{    
 			this.Button1.Click += new System.EventHandler(this.Button1_Click);
+			this.AspNetPager1.PageChanged += new Wuqi.Webdiyer.PageChangedEventHandler(this.AspNetPager1_PageChanged);
 			this.Load += new System.EventHandler(this.Page_Load);
 		}
 		#endregion

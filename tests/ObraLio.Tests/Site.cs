@@ -90,6 +90,7 @@ namespace ObraLio.Tests
             AppDomain domain = AppDomain.CreateDomain("forms", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
+                domain.SetData(".appVPath", "/");
                 var maker = (TicketMaker)domain.CreateInstanceAndUnwrap(typeof(TicketMaker).Assembly.FullName, typeof(TicketMaker).FullName);
                 Cookies.Add(new Cookie("AdminLoginIn", maker.Encrypt(name), "/", "127.0.0.1"));
             }
