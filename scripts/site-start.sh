@@ -6,7 +6,7 @@ set -eu
 top=$(cd "$(dirname "$0")/.." && pwd)
 run="$top/.run"
 root="$top/010_ObraLioObraLioUI/src"
-mkdir -p "$run"
+mkdir -p "$run" "$root/sqlbackup" "$root/upload"
 dotnet build "$top/ObraLio.sln" -nologo -v q
 "$top/scripts/db-start.sh"
 "$top/scripts/site-stop.sh" >/dev/null 2>&1 || true

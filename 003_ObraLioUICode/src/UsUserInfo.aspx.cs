@@ -205,8 +205,8 @@ namespace ObraLio.UICode
 				else
 						wrongwork += "用户地址内容有字符禁止使用 "+checkstr[1]+"\\n"; 
 				
-				if( Request.Form["_ctl0:txtAreaCity"]!=null )
-					model.AreaCity = Request.Form["_ctl0:txtAreaCity"];
+				if( Request.Form[txtAreaCity.UniqueID]!=null )
+					model.AreaCity = Request.Form[txtAreaCity.UniqueID];
 		
                    
 				checkstr = Chars.CheckInput( this.txtAreaPosttlCode.Text ,false);
@@ -219,11 +219,11 @@ namespace ObraLio.UICode
 			
 				model.AreaProvince = this.txtAreaProvince.SelectedItem.Text;
 
-				if(Request["_ctl0_txtBirthday"]!=null)
+				if(Request[txtBirthday.UniqueID]!=null)
 				{
 				    try
 				    {
-						model.Birthday  = DateTime.Parse( Request["_ctl0_txtBirthday"] );
+						model.Birthday  = DateTime.Parse( Request[txtBirthday.UniqueID] );
 				    }
 				    catch
 				    {}

@@ -190,7 +190,7 @@ namespace ObraLio.UICode
 					user.AreaAddress=txtAreaAddress.Text;
 				
 				}
-				user.AreaCity=Request["_ctl0:txtAreaCity"]==null?"":Request["_ctl0:txtAreaCity"];
+				user.AreaCity=Request[txtAreaCity.UniqueID]==null?"":Request[txtAreaCity.UniqueID];
 				check=ObraLio.Common.Chars.CheckInput(this.txtAreaPosttlCode.Text,false);
 				if(check[0]!="true")
 				{

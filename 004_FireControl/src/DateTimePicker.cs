@@ -331,25 +331,25 @@ namespace FireControl
 		}
 
 		/// <summary>
-		/// postCollection[postDataKey] is null when the field was not posted (a disabled input is
-		/// not sent); t.Length then throws.
+		/// The inputs are named by ClientID (RenderThis). postCollection[ClientID] is null when the
+		/// field was not posted (a disabled input is not sent); t.Length then throws.
 		/// </summary>
 		public bool LoadPostData(string postDataKey, NameValueCollection postCollection)
 		{
 			string s = DateText;
 			// 将提交的值转成服务器端标准格式，再添加到集合中。
-			string t = postCollection[postDataKey];
+			string t = postCollection[ClientID];
 
 			if (ShowTime)
 			{
 				string v;
-				v = postCollection[postDataKey + "_Hour"];
+				v = postCollection[ClientID + "_Hour"];
 				// int.Parse throws on non-numeric input or a missing key, and the property setters
 				// throw outside their ranges.
 				this.Hour = (v == string.Empty) ? 0 : int.Parse(v);
-				v = postCollection[postDataKey + "_Minute"];
+				v = postCollection[ClientID + "_Minute"];
 				this.Minute = (v == string.Empty) ? 0 : int.Parse(v);
-				v = postCollection[postDataKey + "_Second"];
+				v = postCollection[ClientID + "_Second"];
 				this.Second = (v == string.Empty) ? 0 : int.Parse(v);
 			}
 

@@ -6,6 +6,10 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Web.Security;
 
+// The tests share one site and one database, and some read rankings and counts over all rows:
+// they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ObraLio.Tests
 {
     /// <summary>
@@ -80,10 +84,11 @@ namespace ObraLio.Tests
         }
 
         /// <summary>
-        /// The administrator's cookie, made the way admin/adminLogin.aspx makes it. Mono's
-        /// System.Web configuration takes over the process's appSettings once used, so the ticket
-        /// is made in an application domain of its own (and System.Web's HttpUtility is not used
-        /// here either).
+        /// The administrator's cookie, made the way admin/adminLogin.aspx makes it: a forms ticket
+        /// encrypted under the machineKey of the site's Web.config. Mono's System.Web configuration
+        /// takes over the process's appSettings once used, so the ticket is made in an application
+        /// domain of its own that knows the site's virtual path "/" (and System.Web's HttpUtility
+        /// is not used here either).
         /// </summary>
         public void AdminCookie(string name)
         {
@@ -92,7 +97,7 @@ namespace ObraLio.Tests
             {
                 domain.SetData(".appVPath", "/");
                 var maker = (TicketMaker)domain.CreateInstanceAndUnwrap(typeof(TicketMaker).Assembly.FullName, typeof(TicketMaker).FullName);
-                Cookies.Add(new Cookie("AdminLoginIn", maker.Encrypt(name), "/", "127.0.0.1"));
+                Cookies.Add(new Cookie("AdminLoginIn", maker.Encrypt(name, SiteFolder()), "/", "127.0.0.1"));
             }
             finally
             {
@@ -102,10 +107,31 @@ namespace ObraLio.Tests
 
         class TicketMaker : MarshalByRefObject
         {
-            public string Encrypt(string name)
+            public string Encrypt(string name, string siteFolder)
             {
+                var doc = new System.Xml.XmlDocument();
+                doc.Load(Path.Combine(siteFolder, "Web.config"));
+                var key = (System.Xml.XmlElement)doc.SelectSingleNode("/configuration/system.web/machineKey");
+                var mk = (System.Web.Configuration.MachineKeySection)System.Web.Configuration.WebConfigurationManager.GetWebApplicationSection("system.web/machineKey");
+                mk.ValidationKey = key.GetAttribute("validationKey");
+                mk.DecryptionKey = key.GetAttribute("decryptionKey");
+                mk.Decryption = key.GetAttribute("decryption");
                 return FormsAuthentication.Encrypt(new FormsAuthenticationTicket(1, name, DateTime.Now, DateTime.Now.AddMinutes(60), false, ""));
             }
+        }
+
+        /// <summary><paramref name="prefix"/> and eight hex digits: a name that no other test uses.</summary>
+        public static string Unique(string prefix)
+        {
+            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        /// <summary>The site's folder, 010_ObraLioObraLioUI/src, found upwards from the test's folder.</summary>
+        public static string SiteFolder()
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(dir.FullName, "010_ObraLioObraLioUI"))) dir = dir.Parent;
+            return Path.Combine(dir.FullName, "010_ObraLioObraLioUI", "src");
         }
 
         /// <summary>The full form name of the control whose id ends in <paramref name="id"/>.</summary>
