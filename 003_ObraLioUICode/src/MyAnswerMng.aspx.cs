@@ -52,7 +52,7 @@ namespace ObraLio.UICode
 		private void InitializeComponent()
 		{   
 			this.Load += new System.EventHandler(this.Page_Load);
-
+			this.Pager.PageChanged += new Wuqi.Webdiyer.PageChangedEventHandler(this.Pager_PageChanged);
 		}
 		#endregion
 

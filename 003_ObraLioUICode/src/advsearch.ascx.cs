@@ -125,7 +125,8 @@ namespace ObraLio.UICode
 		}
 		private void Pager_PageChanged(object src,Wuqi.Webdiyer.PageChangedEventArgs e) 
 		{
-			DataGrid1.CurrentPageIndex = e.NewPageIndex;
+			Pager.CurrentPageIndex = e.NewPageIndex;
+			DataGrid1.CurrentPageIndex = e.NewPageIndex - 1;
 			binddata();           
 		}
 

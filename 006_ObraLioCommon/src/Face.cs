@@ -28,7 +28,7 @@ namespace ObraLio.Common
             string rootpath = HttpContext.Current.Server.MapPath("~/moodimg/");
             string[] files = Directory.GetFiles(rootpath);
             foreach (string file in files)
-                vlist.Add(string.Format("<img src='moodimg/{0}'/>", file.Substring(file.LastIndexOf(@"\") + 1)));
+                vlist.Add(string.Format("<img src='moodimg/{0}'/>", file.Substring(file.LastIndexOf(Path.DirectorySeparatorChar) + 1)));
             return vlist;
 
         }

@@ -13,7 +13,7 @@ SET NAMES utf8mb4;
 INSERT INTO SystemConfig (WebName, WebURL, KeyWords, CopyRight, ErrorPage, AllowReg, AutoPass,
   NewUserType, AllowFiletype, Wordssift, MemberBaseNum, AskBaseNum, SysHelp, BaseAskNum,
   BaseAnswerNum, UploadSize, AllowTimeOut, TimeOutDate, UserNameMin, UserNameMax, UserNamesift, Logo)
-VALUES ('ObraLio 问答', 'http://127.0.0.1:8080/', 'ObraLio,问答,知识', 'Copyright ObraLio', 'powerLogin.aspx', 1, 1,
+VALUES ('ObraLio 问答', 'http://127.0.0.1:8080', 'ObraLio,问答,知识', 'Copyright ObraLio', 'powerLogin.aspx', 1, 1,
   '1', 'jpg|gif|png|txt', 'fuck|shit', 20, 100,
   '<p>注册后即可提问和回答。提问花费积分，回答和最佳答案获得积分，积分可以兑换礼品。</p>', 5,
   2, 500, 1, 15, 3, 20, '管理员|admin|版主', 'images/logo.gif');
@@ -118,3 +118,6 @@ INSERT INTO User_Mst (Username, Type_ID, PowerPwd, Card_Type, Sex, HeadPic_Type,
 VALUES ('admin', '2', '0192023A7BBD73250516F069DF18B500', 4, 1, 8, 'admin@localhost',
   0, 1, 'admin', NOW(), 1000, '管理员', '北京', '海淀区', '1980-01-01',
   13, 17, 21, 33, 38, 1, 0);
+
+-- One article type for the administration's articles (viewArticle.aspx).
+INSERT INTO ArticleType (ArticleType) VALUES ('网站公告');

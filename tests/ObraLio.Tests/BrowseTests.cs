@@ -5,6 +5,7 @@ using ObraLio.BusEntity;
 using ObraLio.BusFacade;
 using ObraLio.BusRule;
 using Xunit;
+using static ObraLio.Tests.Site;
 
 namespace ObraLio.Tests
 {
@@ -13,11 +14,6 @@ namespace ObraLio.Tests
     /// </summary>
     public class BrowseTests
     {
-        static string Unique(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
         /// <summary>A category under <paramref name="parent"/>, made through the site's rules.</summary>
         static int NewCategory(string name, int parent)
         {
@@ -88,12 +84,12 @@ namespace ObraLio.Tests
             var site = new Site();
 
             string page1 = site.Get("list" + cat + "type.aspx");
-            Assert.Equal(10, Regex.Matches(page1, "UsviewContent.aspx\\?rowID=").Count);
+            Assert.Equal(10, Regex.Matches(page1, "href=\"/view\\d+\\.aspx\"").Count);
             string pager = Regex.Match(page1, "__doPostBack\\('([^']*listPager)','2'\\)").Groups[1].Value;
             string page2 = site.Post(page1, null, "$" + pager + "|2");
 
             Assert.EndsWith("list" + cat + "typepage2.aspx", site.Url.AbsolutePath);
-            Assert.Equal(2, Regex.Matches(page2, "UsviewContent.aspx\\?rowID=").Count);
+            Assert.Equal(2, Regex.Matches(page2, "href=\"/view\\d+\\.aspx\"").Count);
             Assert.Contains(first, page2);   // newest first: the first question asked is on the last page
             Assert.DoesNotContain(last, page2);
         }

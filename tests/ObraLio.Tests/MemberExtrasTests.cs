@@ -9,6 +9,7 @@ using ObraLio.BusFacade;
 using ObraLio.BusRule;
 using ObraLio.Common;
 using Xunit;
+using static ObraLio.Tests.Site;
 
 namespace ObraLio.Tests
 {
@@ -19,11 +20,6 @@ namespace ObraLio.Tests
     public class MemberExtrasTests
     {
         const string Pwd = "pw123456";
-
-        static string Unique(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
 
         /// <summary>An audited member of <paramref name="type"/>, made through the site's rules.</summary>
         static User_Mst NewMember(string name, int points, string type = "1")
@@ -260,7 +256,8 @@ namespace ObraLio.Tests
 
             string classes = Script("type=class&js=1&showchild=true&parid=" + topId + "&ishot=0&isintro=0&parcount=0&childcount=0&colomcount=2");
             Assert.StartsWith("document.write('", classes);
-            Assert.Matches("<B><a href=\\\\'[^']*/list" + childId + ".aspx\\\\' target=_blank>" + child + "</a></B>.*>" + grandchild + "</a>", classes);
+            Assert.Matches("<B><a href=\\\\'" + Site.Root + "list" + childId + ".aspx\\\\' target=_blank>" + child + "</a></B>.*>" + grandchild + "</a>", classes);
+            Assert.Contains(title, new Site().Get("list" + childId + ".aspx"));
             Assert.Contains(">" + grandchild + "</a>", Script("type=class&js=0&showchild=false&parid=" + childId + "&ishot=0&isintro=0&parcount=0&colomcount=2"));
             Assert.Contains(">" + title + "</a>", Script("type=ask&js=1&parid=" + topId + "&asktype=new&count=5&ishot=0&isintro=0"));
             Assert.StartsWith("c='", Script("type=user&js=0&usrname=" + asker.Username + "&usrNum=5"));
@@ -309,30 +306,6 @@ namespace ObraLio.Tests
             }
         }
 
-        /// <summary>
-        /// Site.AdminCookie's ticket, made in a domain that knows the site's virtual path "/" (without
-        /// it Mono's FormsAuthentication fails to start outside a web application).
-        /// </summary>
-        static void AdminCookie(Site site, string name)
-        {
-            AppDomain domain = AppDomain.CreateDomain("forms", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                domain.SetData(".appVPath", "/");
-                var maker = (TicketMaker)domain.CreateInstanceAndUnwrap(typeof(TicketMaker).Assembly.FullName, typeof(TicketMaker).FullName);
-                site.Cookies.Add(new System.Net.Cookie("AdminLoginIn", maker.Encrypt(name), "/", "127.0.0.1"));
-            }
-            finally { AppDomain.Unload(domain); }
-        }
-
-        class TicketMaker : MarshalByRefObject
-        {
-            public string Encrypt(string name)
-            {
-                return System.Web.Security.FormsAuthentication.Encrypt(new System.Web.Security.FormsAuthenticationTicket(1, name, DateTime.Now, DateTime.Now.AddMinutes(60), false, ""));
-            }
-        }
-
         [Fact]
         public void ModeratorEditsAQuestion()
         {
@@ -340,7 +313,7 @@ namespace ObraLio.Tests
             int id = NewQuestion(Unique("edit"), moderator);
             string title = Unique("edited");
             var site = LoggedIn(moderator.Username);
-            AdminCookie(site, moderator.Username);
+            site.AdminCookie(moderator.Username);
 
             string html = site.Get("viewContent.aspx?RowID=" + id);
             Assert.Contains(" text</textarea>", html);
@@ -360,7 +333,7 @@ namespace ObraLio.Tests
             string title = Unique("keep");
             int id = NewQuestion(title, member);
             var site = LoggedIn(member.Username);
-            AdminCookie(site, member.Username);
+            site.AdminCookie(member.Username);
 
             Assert.Contains("您没有该权限", site.Get("viewContent.aspx?RowID=" + id));
             Assert.Contains("您没有登陆", new Site().Get("viewContent.aspx?RowID=" + id));

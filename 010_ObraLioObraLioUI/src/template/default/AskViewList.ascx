@@ -16,7 +16,7 @@
 <div><asp:Label ID="navText" runat="server" /></div>
 <h3><asp:Label ID="Label1" runat="server" /></h3>
 <asp:DataList ID="DataList1" runat="server" RepeatColumns="5" RepeatDirection="Horizontal">
-<ItemTemplate><a href="<%# buildURL(DataBinder.Eval(Container.DataItem, "RowID")) %>"><%# DataBinder.Eval(Container.DataItem, "ClassType") %></a></ItemTemplate>
+<ItemTemplate><a href="<%# ResolveUrl(buildURL(DataBinder.Eval(Container.DataItem, "RowID"))) %>"><%# DataBinder.Eval(Container.DataItem, "ClassType") %></a></ItemTemplate>
 </asp:DataList>
 <div>
 <asp:HyperLink ID="hyall" runat="server">全部问题</asp:HyperLink>
@@ -27,7 +27,7 @@
 </div>
 <asp:DataGrid ID="Datagrid1" runat="server" AutoGenerateColumns="false">
 <Columns>
-<asp:TemplateColumn HeaderText="标题"><ItemTemplate><%# getClassName(DataBinder.Eval(Container.DataItem, "AskClass")) %> <a href="<%# buildContentURL(DataBinder.Eval(Container.DataItem, "RowID")) %>"><%# DataBinder.Eval(Container.DataItem, "AskTitle") %></a> <%# getscore(DataBinder.Eval(Container.DataItem, "AskIntegral")) %></ItemTemplate></asp:TemplateColumn>
+<asp:TemplateColumn HeaderText="标题"><ItemTemplate><%# getClassName(DataBinder.Eval(Container.DataItem, "AskClass")) %> <a href="<%# ResolveUrl(buildContentURL(DataBinder.Eval(Container.DataItem, "RowID"))) %>"><%# DataBinder.Eval(Container.DataItem, "AskTitle") %></a> <%# getscore(DataBinder.Eval(Container.DataItem, "AskIntegral")) %></ItemTemplate></asp:TemplateColumn>
 <asp:TemplateColumn HeaderText="回答数"><ItemTemplate><%# getReplyCount(DataBinder.Eval(Container.DataItem, "RowID")) %></ItemTemplate></asp:TemplateColumn>
 <asp:TemplateColumn HeaderText="状态"><ItemTemplate><%# getTimeIn(DataBinder.Eval(Container.DataItem, "LastUpdate"), DataBinder.Eval(Container.DataItem, "AskState")) %></ItemTemplate></asp:TemplateColumn>
 <asp:BoundColumn DataField="AskTime" HeaderText="提问时间" />

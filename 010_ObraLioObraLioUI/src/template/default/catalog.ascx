@@ -1,7 +1,7 @@
 <%@ Control Language="C#" AutoEventWireup="false" Inherits="ObraLio.UICode.catalog" %>
 <form id="Form1" runat="server">
 <asp:DataList ID="DataList1" runat="server">
-<ItemTemplate><a href="<%# buildURL(DataBinder.Eval(Container.DataItem, "RowID")) %>"><%# DataBinder.Eval(Container.DataItem, "ClassType") %></a> (<%# getAskCount(DataBinder.Eval(Container.DataItem, "RowID")) %>)</ItemTemplate>
+<ItemTemplate><a href="<%# ResolveUrl(buildURL(DataBinder.Eval(Container.DataItem, "RowID"))) %>"><%# DataBinder.Eval(Container.DataItem, "ClassType") %></a> (<%# getAskCount(DataBinder.Eval(Container.DataItem, "RowID")) %>)</ItemTemplate>
 </asp:DataList>
 <asp:Label ID="minedorCopyright" runat="server" />
 </form>
