@@ -864,9 +864,13 @@ BEGIN
   UPDATE ArticleType t SET t.ArticleType = ArticleType WHERE t.ArticleTypeID = ArticleTypeID;
 END $$
 
+-- A type that still holds articles is kept (admin/ArticleType: "delete its articles first").
 DROP PROCEDURE IF EXISTS m2_ArticleTypeDelete $$
 CREATE PROCEDURE m2_ArticleTypeDelete(IN ArticleTypeID INT)
 BEGIN
+  IF EXISTS (SELECT 1 FROM Article r WHERE r.ArticleTypeID = ArticleTypeID) THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'the article type holds articles';
+  END IF;
   DELETE t FROM ArticleType t WHERE t.ArticleTypeID = ArticleTypeID;
 END $$
 

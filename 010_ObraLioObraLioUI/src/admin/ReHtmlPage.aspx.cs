@@ -47,7 +47,7 @@ namespace ObraLio.ObraLioUI.admin
             System.Net.WebRequest wr = System.Net.WebRequest.Create(ok1);
             System.Net.WebResponse response = wr.GetResponse();
             System.IO.Stream stm = response.GetResponseStream();
-            System.IO.StreamReader srd = new System.IO.StreamReader(stm, System.Text.Encoding.GetEncoding("GB2312"));
+            System.IO.StreamReader srd = new System.IO.StreamReader(stm, System.Text.Encoding.UTF8);
             System.IO.StreamWriter ssm;
             ssm = new System.IO.StreamWriter(Server.MapPath("~/index.htm"), false, System.Text.Encoding.Unicode);
             ssm.Write(srd.ReadToEnd());

@@ -80,7 +80,7 @@ namespace ObraLio.ObraLioUI.admin
 			string[] files=System.IO.Directory.GetFiles(Server.MapPath("~/sqlbackup/"));
 			foreach(string f in files )
 			{
-				DropDownList1.Items.Add(f.Remove(0,f.LastIndexOf("\\")+1));
+				DropDownList1.Items.Add(f.Remove(0,f.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1));
 			}
 		}
 		private void Button4_Click(object sender, System.EventArgs e)

@@ -1,0 +1,257 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Xml;
+using System.Data;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using ObraLio.BusEntity;
+using ObraLio.BusFacade;
+using ObraLio.BusRule;
+using ObraLio.Common;
+using Xunit;
+using static ObraLio.Tests.Site;
+
+namespace ObraLio.Tests
+{
+    public class AdminTests
+    {
+        /// <summary>The seed administrator, logged in as a member (login box) and as admin (adminLogin's cookie).</summary>
+        static Site Admin()
+        {
+            var s = new Site();
+            s.LoginMember("admin", "admin123");
+            s.AdminCookie("admin");
+            return s;
+        }
+
+        /// <summary>The table row of <paramref name="html"/> that shows <paramref name="text"/>.</summary>
+        static string Row(string html, string text)
+        {
+            return Regex.Matches(html, "<tr[^>]*>(?:(?!</?tr).)*</tr>", RegexOptions.Singleline).Cast<Match>().First(m => m.Value.Contains(text)).Value;
+        }
+
+        /// <summary>The form name of the check box (chkSel) in the grid row that shows <paramref name="text"/>.</summary>
+        static string Check(string html, string text)
+        {
+            return Regex.Match(Row(html, text), "name=\"([^\"]*chkSel)\"").Groups[1].Value;
+        }
+
+        /// <summary>The postback ("$target|") of the link <paramref name="link"/> in the grid row that shows <paramref name="text"/>.</summary>
+        static string Command(string html, string text, string link)
+        {
+            return "$" + Regex.Match(Row(html, text), "__doPostBack\\(&#39;([^&]+)&#39;[^>]*>" + link + "</a>").Groups[1].Value + "|";
+        }
+
+        static Dictionary<string, string> With(params string[] nameValues)
+        {
+            var d = new Dictionary<string, string>();
+            for (int i = 0; i < nameValues.Length; i += 2) d[nameValues[i]] = nameValues[i + 1];
+            return d;
+        }
+
+        static User_Mst NewMember(string name, byte audited)
+        {
+            Assert.True(User_MstRul.InsertUser_MstEntity(new User_Mst { Username = name, PowerPwd = Chars.setPassword("pw123456"), Type_ID = "1", Point = 10, IsAudit_Flag = audited, EmailBack = name + "@example.com", Title_Type = 1 }));
+            return User_MstFac.GetUser_Mst(name);
+        }
+
+        /// <summary>A question in category 3 (one of the categories the seed administrator's type manages).</summary>
+        static ObraLioContent NewQuestion(string title)
+        {
+            Assert.True(ObraLioContentRul.InsertObraLioContentEntity(new ObraLioContent { AskTitle = title, AskContent = title, AskClass = 3, UserName = 1, Use_Username = "admin", AskTime = DateTime.Now, LastUpdate = DateTime.Now }));
+            var key = new ObraLioContentSearchkey { AskTitle = title };
+            long count;
+            return ObraLioContentFac.GetObraLioContent(Convert.ToInt32(ObraLioContentFac.GetObraLioContentList(key, out count).Rows[0]["RowID"]));
+        }
+
+        static int AnswerId(string title)
+        {
+            long count;
+            return Convert.ToInt32(ObraLioAnswerFac.GetObraLioAnswerList(new ObraLioReplaySearchkey { AnswerTitle = title }, out count).Rows[0]["RowID"]);
+        }
+
+        // ------------------------------------------------------------------ 24. log in and out
+
+        [Fact]
+        public void AdminLoginRefusesAWrongPictureCode()
+        {
+            var s = new Site();
+            s.LoginMember("admin", "admin123");
+            string html = s.Get("admin/adminLogin.aspx");
+            html = s.Post(html, With("txtusername", "admin", "txtpassword", "admin123", "txtNumber", "wrong"), "Button1");
+            Assert.Contains("验证码错误", html);
+            Assert.Null(s.Cookies.GetCookies(new Uri(Site.Root))["AdminLoginIn"]);
+        }
+
+        [Fact]
+        public void AdministratorPastThePictureCodeReachesEveryPageAndLogsOut()
+        {
+            // adminLogin's code behind the picture code: the name is known and the password matches.
+            Assert.True(User_MstFac.CheckUserUsed("admin"));
+            Assert.True(User_MstFac.checkLogin("admin", Chars.setPassword("admin123")));
+            var s = Admin();
+            Assert.Contains("<span id=\"Label1\">admin</span>", s.Get("admin/adminLogin.aspx"));
+            string menu = s.Get("admin/admin_main.htm");
+            foreach (string page in Directory.GetFiles(Path.Combine(SiteFolder(), "admin"), "*.aspx"))
+                Assert.Contains("href=\"" + Path.GetFileName(page) + "\"", menu);
+
+            Assert.Contains("../default.aspx", s.Get("admin/admin_loginout.aspx"));
+            Assert.Contains("txtNumber", s.Get("admin/adminLogin.aspx"));
+        }
+
+        [Fact]
+        public void AdminPagesRefuseVisitorsAndMembersWithoutTheRight()
+        {
+            Assert.Contains("您没有登陆", new Site().Get("admin/AskClassMng.aspx"));
+            string name = Unique("plain");
+            NewMember(name, 1);
+            var member = new Site();
+            member.LoginMember(name, "pw123456");
+            member.AdminCookie(name);
+            Assert.Contains("您没有该权限", member.Get("admin/AskClassMng.aspx"));
+            Assert.Contains("您没有该权限", member.Get("admin/UserMemberMng.aspx"));
+        }
+
+        // ------------------------------------------------------------------ 25. categories
+
+        [Fact]
+        public void CategoriesAreAddedRankedChangedAndDeleted()
+        {
+            var s = Admin();
+            string root = Unique("root"), first = Unique("first"), second = Unique("second"), renamed = Unique("renamed");
+            Assert.Contains("添加成功", s.Post(s.Get("admin/AddClass.aspx"), With("TextBox1", root), "Button2"));
+            int rootId = ClassId(root, 0);
+            string add = s.Get("admin/AddClass.aspx?id=" + rootId);
+            Assert.Contains("value=\"" + root + "\"", add);
+            s.Post(add, With("TextBox1", first), "Button2");
+            s.Post(s.Get("admin/AddClass.aspx?id=" + rootId), With("TextBox1", second, "txtIsHot", "on"), "Button2");
+            int firstId = ClassId(first, rootId), secondId = ClassId(second, rootId);
+            Assert.Equal(1, AskClassFac.GetAskClass(secondId).IsHot);
+
+            string tree = s.Post(s.Get("admin/AskClassMng.aspx"), With("drpRootClassList", rootId.ToString()), "$drpRootClassList|");
+            Assert.True(tree.IndexOf(first) < tree.IndexOf(second));
+            s.Get("admin/RankClass.aspx?RankID=" + secondId + "&Action=up");
+            tree = s.Get("admin/AskClassMng.aspx");
+            Assert.True(tree.IndexOf(second) < tree.IndexOf(first));
+            Assert.Contains("AddClass.aspx?ID=" + firstId, tree);
+
+            s.Post(s.Get("admin/ModifyClass.aspx?ID=" + firstId), With("TextBox1", renamed), "Button2");
+            Assert.Equal(renamed, AskClassFac.GetAskClass(firstId).ClassType);
+            Assert.Contains("value='" + firstId + "@" + renamed + "'", s.Get("admin/ClassTree.aspx"));
+            Assert.Contains(root, s.Get("catalog.aspx"));
+
+            s.Get("admin/DelClass.aspx?ID=" + rootId);
+            Assert.Null(AskClassFac.GetAskClass(secondId));
+            Assert.DoesNotContain(root, s.Get("catalog.aspx"));
+        }
+
+        [Fact]
+        public void CategoryCannotMoveUnderItsOwnChildAndABadIdIsRefused()
+        {
+            var s = Admin();
+            string root = Unique("root"), child = Unique("child");
+            s.Post(s.Get("admin/AddClass.aspx"), With("TextBox1", root), "Button2");
+            int rootId = ClassId(root, 0);
+            s.Post(s.Get("admin/AddClass.aspx?id=" + rootId), With("TextBox1", child), "Button2");
+            int childId = ClassId(child, rootId);
+
+            string html = s.Post(s.Get("admin/ModifyClass.aspx?ID=" + rootId), With("Hidden1", childId.ToString()), "Button2");
+            Assert.Contains("无法将此目录分配到该父级", html);
+            Assert.Equal(0, AskClassFac.GetAskClass(rootId).ParID);
+            Assert.Contains("删除错误", s.Get("admin/DelClass.aspx?ID=x"));
+            s.Get("admin/DelClass.aspx?ID=" + rootId);
+        }
+
+        static int ClassId(string name, int parent)
+        {
+            return AskClassFac.GetAskClassbyParID(parent).Rows.Cast<DataRow>().Where(r => (string)r["ClassType"] == name).Select(r => (int)r["RowID"]).Single();
+        }
+
+        // ------------------------------------------------------------------ 26. questions
+
+        [Fact]
+        public void QuestionsAreSearchedRecommendedAndDeleted()
+        {
+            var s = Admin();
+            string title = Unique("question");
+            int id = NewQuestion(title).RowID;
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            string html = s.Post(s.Get("admin/AskContentMng.aspx"), With("txtTitle", title, "DropDownList1", "0", "btime", today, "etime", today), "Button2");
+            Assert.Contains(title, html);
+
+            html = s.Post(html, With(Check(html, title), "on"), "btntitle");
+            Assert.Equal(1, ObraLioContentFac.GetObraLioContent(id).IsTitle);
+            html = s.Post(html, With(Check(html, title), "on"), "btndel");
+            Assert.Equal(1, ObraLioContentFac.GetObraLioContent(id).DelFlag);
+            Assert.Contains(title, Admin().Get("UsviewContent.aspx?rowID=" + id));
+            html = s.Post(html, With(Check(html, title), "on"), "btndelete");
+            Assert.DoesNotContain(">" + title + "</a>", html);
+            Assert.True(ObraLioContentFac.GetObraLioContent(id).IsEmpty);
+        }
+
+        [Fact]
+        public void QuestionSearchByIdWantsANumber()
+        {
+            var s = Admin();
+            Assert.Contains("请输入数字编号", s.Post(s.Get("admin/AskContentMng.aspx"), With("txtID", "abc"), "Button1"));
+        }
+
+        [Fact]
+        public void PendingQuestionIsApprovedAndATypeGetsItsCategories()
+        {
+            var s = Admin();
+            string title = Unique("pending");
+            Assert.True(ObraLioContentUCRul.InsertObraLioContentUCEntity(new ObraLioContentUC { AskTitle = title, AskContent = title, AskClass = 3, UserName = 1, Use_Username = "admin", AskTime = DateTime.Now, LastUpdate = DateTime.Now }));
+            string html = s.Get("admin/AskContentUCMng.aspx");
+            Assert.Contains("审核成功", s.Post(html, With(Check(html, title), "on"), "Button7"));
+            long count;
+            DataTable approved = ObraLioContentFac.GetObraLioContentList(new ObraLioContentSearchkey { AskTitle = title }, out count);
+            Assert.Equal(1, count);
+            Assert.Contains(title, s.Get("UsviewContent.aspx?rowID=" + approved.Rows[0]["RowID"]));
+            Assert.DoesNotContain(title, s.Get("admin/AskContentUCMng.aspx"));
+
+            string type = Common.Common.createNormalID("User_Type", "Type_ID").ToString();
+            Assert.True(User_TypeRul.InsertUser_TypeEntity(new User_Type { Type_ID = type, TypeName = Unique("type"), UserRight = "", ObralioRight = "" }));
+            html = s.Get("admin/UserAskMngList.aspx?utype=" + type);
+            Assert.Contains("更新成功", s.Post(html, With("classcheck_3", "3", "classcheck_4", "4"), "Button1"));
+            Assert.Equal("3,4", User_TypeFac.GetUser_Type(type).ObralioRight);
+            Assert.Contains("id=\"classcheck_4\" name=\"classcheck_4\" value=\"4\" onclick=\"checkchild('4')\" checked", s.Get("admin/UserAskMngList.aspx?utype=" + type));
+        }
+
+        // ------------------------------------------------------------------ 27. answers
+
+        [Fact]
+        public void AnswersAreEditedDeletedAndPendingOnesApproved()
+        {
+            var s = Admin();
+            string question = Unique("asked"), title = Unique("answer"), edited = Unique("edited"), pending = Unique("pending");
+            int qid = NewQuestion(question).RowID;
+            Assert.True(ObraLioAnswerRul.InsertObraLioAnswerEntity(new ObraLioAnswer { ObraLioID = qid, AnswerTitle = title, AnswerContent = title, Username = "admin", AnswerUser = 1, AnserDate = DateTime.Now, LastUpdateTime = DateTime.Now }));
+            int aid = AnswerId(title);
+            Assert.Contains(question + "[回复管理]", s.Get("admin/viewReplay.aspx?sid=" + qid));
+
+            string html = s.Get("admin/ReplayDetail.aspx?rowid=" + aid);
+            Assert.Contains("修改成功", s.Post(html, With("txtAskTitle", edited), "Button1"));
+            Assert.Equal(edited, ObraLioAnswerFac.GetObraLioAnswer(aid).AnswerTitle);
+
+            html = s.Post(s.Get("admin/viewReplay.aspx"), With("txtObraLioID", qid.ToString()), "Button3");
+            html = s.Post(html, With(Check(html, edited), "on"), "btndel");
+            Assert.Equal(1, ObraLioAnswerFac.GetObraLioAnswer(aid).DelFlag);
+
+            Assert.True(ObraLioAnswerUCRul.InsertObraLioAnswerUCEntity(new ObraLioAnswerUC { ObraLioID = qid, AnswerTitle = pending, AnswerContent = pending, Username = "admin", AnswerUser = 1, AnserDate = DateTime.Now, LastUpdateTime = DateTime.Now }));
+            html = s.Get("admin/AskAnswerUCMng.aspx");
+            Assert.Contains("审核成功", s.Post(html, With(Check(html, pending), "on"), "Button7"));
+            Assert.Equal(qid, ObraLioAnswerFac.GetObraLioAnswer(AnswerId(pending)).ObraLioID);
+            Assert.Contains(pending, s.Get("UsviewContent.aspx?rowID=" + qid));
+        }
+
+        [Fact]
+        public void AnswerSearchByIdWantsANumber()
+        {
+            var s = Admin();
+            Assert.Contains("请输入数字编号", s.Post(s.Get("admin/viewReplay.aspx"), With("txtID", "abc"), "Button1"));
+        }
+    }
+}
