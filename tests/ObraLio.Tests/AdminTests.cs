@@ -253,5 +253,124 @@ namespace ObraLio.Tests
             var s = Admin();
             Assert.Contains("请输入数字编号", s.Post(s.Get("admin/viewReplay.aspx"), With("txtID", "abc"), "Button1"));
         }
+
+        // ------------------------------------------------------------------ 28. members
+
+        [Fact]
+        public void AMemberIsAuditedAwardedRetypedLockedResetCountedAndDeleted()
+        {
+            var s = Admin();
+            string name = Unique("member"), type = Unique("type");
+            string typeId = Common.Common.createNormalID("User_Type", "Type_ID").ToString();
+            Assert.True(User_TypeRul.InsertUser_TypeEntity(new User_Type { Type_ID = typeId, TypeName = type, UserRight = "", ObralioRight = "" }));
+            int id = NewMember(name, 0).RowID;
+            string html = s.Post(s.Get("admin/UserMemberMng.aspx"), With("txtUser", name), "Button3");
+            html = s.Post(html, With(Check(html, name), "on"), "Button2");
+            html = s.Post(html, With(Check(html, name), "on", "DropDownList1", "1"), "Button4");
+            html = s.Post(html, With(Check(html, name), "on", "TextBox4", "bonus", "TextBox6", "5"), "Button6");
+            html = s.Post(html, null, Command(html, name, "改类型"));
+            html = s.Post(html, With(Regex.Match(Row(html, name), "name=\"([^\"]*drpUserTypes)\"").Groups[1].Value, typeId), Command(html, name, "保存"));
+            s.Post(html, With(Check(html, name), "on"), "btndel");
+            User_Mst m = User_MstFac.GetUser_Mst(id);
+            Assert.Equal(new object[] { 1, 10 + IntegralTypeFac.GetIntegralType(1).IntNum + 5, typeId, 1 }, new object[] { (int)m.IsAudit_Flag, m.Point, m.Type_ID, (int)m.Del_Flag });
+            Assert.DoesNotContain("登陆成功", new Site().LoginMember(name, "pw123456"));
+
+            string card = s.Get("admin/MemberMng.aspx?RowID=" + id);
+            Assert.Contains("<span id=\"txtType_ID\">" + type + "</span>", card);
+            Assert.Contains("<span id=\"txtPoint\">" + m.Point + "</span>", card);
+            Assert.Contains("更新成功", s.Post(card, With("txtDel_Flag", "0"), "Button1"));
+            Assert.Contains("更新成功", s.Post(card, null, "Button2"));
+            long count;
+            User_MstFac.GetUser_MstList(new UsUserSearchKey { TypeID = int.Parse(typeId), DelFlag = -10 }, out count);
+            Assert.Contains(type + ": " + count, s.Get("admin/admin_resetNum.aspx"));
+            Assert.Contains("登陆成功", new Site().LoginMember(name, "12345"));
+
+            html = s.Post(s.Get("admin/UserMemberMng.aspx"), With("txtUser", name), "Button3");
+            s.Post(html, With(Check(html, name), "on"), "btndelete");
+            Assert.True(User_MstFac.GetUser_Mst(id).IsEmpty);
+            User_TypeRul.DeleteUser_TypeEntity(User_TypeFac.GetUser_Type(typeId));
+        }
+
+        [Fact]
+        public void MemberPagesRefuseBadNumbersAndAMissingMember()
+        {
+            var s = Admin();
+            string name = Unique("member");
+            int id = NewMember(name, 1).RowID;
+            string html = s.Post(s.Get("admin/UserMemberMng.aspx"), With("txtUser", name), "Button3");
+            Assert.Contains("操作错误", s.Post(html, With(Check(html, name), "on", "TextBox6", "many"), "Button6"));
+            Assert.Equal(10, User_MstFac.GetUser_Mst(id).Point);
+            Assert.Contains("参数错误", s.Post(html, With("Textbox5", "many"), "Button1"));
+            Assert.Contains("操作出错", s.Get("admin/MemberMng.aspx"));
+        }
+
+        // ------------------------------------------------------------------ 29. member types, rights, titles, point rules
+
+        [Fact]
+        public void ATypeGivesRightsTitlesShowAndSettingsAndRulesAreKept()
+        {
+            var s = Admin();
+            string type = Unique("type"), title = Unique("title"), rule = Unique("rule"), name = Unique("typed");
+            string html = s.Get("admin/UserTypeMng.aspx");
+            s.Post(html, With("TextBox1", type, Check(html, "会员管理"), "on"), "Button1");
+            string typeId = User_TypeFac.GetUser_TypeList().Rows.Cast<DataRow>().Single(r => (string)r["TypeName"] == type)["Type_ID"].ToString();
+            html = s.Post(s.Get("admin/userTitleMng.aspx"), With("TextBox1", title), "Button1");
+            html = s.Post(html, null, Command(html, title, "头衔"));
+            s.Post(html, With("TextBox3", "100", "TextBox4", "t" + title), "Button2");
+            int titleType = UserTitleTypeFac.GetUserTitleTypeList().Rows.Cast<DataRow>().Where(r => (string)r["UserTitleName"] == title).Select(r => Convert.ToInt32(r["UserTitleID"])).Single();
+
+            User_Mst m = NewMember(name, 1);
+            m.Type_ID = typeId;
+            m.Title_Type = titleType;
+            User_MstRul.UpdateUser_MstEntity(m);
+            string loginScore = roleconfigFac.Getroleconfig("LoginScore").RoleValue;
+            Assert.Contains("修改成功", s.Post(s.Get("admin/RoleConfig.aspx"), With("txtLoginScore", "7"), "Button6"));
+            var member = new Site();
+            try { member.LoginMember(name, "pw123456"); }
+            finally { s.Post(s.Get("admin/RoleConfig.aspx"), With("txtLoginScore", loginScore), "Button6"); }
+            Assert.Equal(17, User_MstFac.GetUser_Mst(name).Point);
+            Assert.Contains(">t" + title + "<", new Site().Get("userInfo.aspx?userid=" + m.RowID));
+            member.AdminCookie(name);
+            Assert.DoesNotContain("您没有该权限", member.Get("admin/UserMemberMng.aspx"));
+
+            html = s.Get("admin/UserTypeModify.aspx?typeid=" + typeId);
+            s.Post(html, With("TextBox1", type + "x", Check(html, "会员管理"), "", Check(html, "问题管理"), "on"), "Button1");
+            Assert.Equal(new[] { type + "x", "3," }, new[] { User_TypeFac.GetUser_Type(typeId).TypeName, User_TypeFac.GetUser_Type(typeId).UserRight });
+            Assert.Contains("您没有该权限", member.Get("admin/UserMemberMng.aspx"));
+            html = s.Get("admin/UserTypeMng.aspx");
+            s.Post(html, null, Command(html, type + "x", "删除"));
+            Assert.True(User_TypeFac.GetUser_Type(typeId).IsEmpty);
+            User_MstRul.DeleteUser_MstEntity(m);
+            html = s.Get("admin/userTitleMng.aspx");
+            s.Post(html, null, Command(html, title, "删除"));
+            Assert.True(UserTitleTypeFac.GetUserTitleType(titleType).IsEmpty);
+
+            s.Post(s.Get("admin/IntegralTypeMng.aspx"), With("TextBox1", rule, "Textbox2", "15", "Textbox3", rule), "Button1");
+            html = s.Get("admin/IntegralTypeMng.aspx");
+            html = s.Post(html, null, Command(html, rule, "修改"));
+            s.Post(html, With("Textbox2", "25"), "Button2");
+            html = s.Get("admin/IntegralTypeMng.aspx");
+            Assert.Contains("<td>" + rule + "</td><td>25</td>", html);
+            Assert.Contains(">" + rule + "</option>", s.Get("admin/UserMemberMng.aspx"));
+            s.Post(html, null, Command(html, rule, "删除"));
+            Assert.DoesNotContain(rule, s.Get("admin/IntegralTypeMng.aspx"));
+        }
+
+        [Fact]
+        public void BadSettingsTitlesRulesAndAMissingTypeAreRefused()
+        {
+            var s = Admin();
+            string rule = Unique("rule");
+            string clicks = roleconfigFac.Getroleconfig("hotclicks").RoleValue;
+            Assert.Contains("必须为正整数", s.Post(s.Get("admin/RoleConfig.aspx"), With("txthotclicks", "0"), "Button2"));
+            Assert.Equal(clicks, roleconfigFac.Getroleconfig("hotclicks").RoleValue);
+            string html = s.Get("admin/userTitleMng.aspx");
+            Assert.Contains("头衔类别名称不能为空", s.Post(html, With("TextBox1", " "), "Button1"));
+            Assert.Contains("没有选择类别", s.Post(html, With("TextBox3", "100", "TextBox4", "t"), "Button2"));
+            Assert.Contains("添加出错", s.Post(s.Get("admin/IntegralTypeMng.aspx"), With("TextBox1", rule, "Textbox2", "many"), "Button1"));
+            Assert.DoesNotContain(rule, s.Get("admin/IntegralTypeMng.aspx"));
+            s.Get("admin/UserTypeModify.aspx");
+            Assert.EndsWith("/admin/UserTypeMng.aspx", s.Url.AbsolutePath);
+        }
     }
 }

@@ -100,6 +100,9 @@ namespace ObraLio.Tests
             var site = new Site();
             site.Get("powerLogin.aspx");
             Assert.Equal("/default.aspx", site.Url.AbsolutePath);
+            // a question address without a number goes through the error page
+            site.Get("UsviewContent.aspx?rowID=abc");
+            Assert.Equal("/default.aspx", site.Url.AbsolutePath);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace ObraLio.ObraLioUI.admin
 		
 			if(!this.IsPostBack)
 			{
-				if(Request.QueryString["typeid"]==""){Response.Redirect("UserTypeMng.aspx");}
+				if(Request.QueryString["typeid"]==null || Request.QueryString["typeid"]==""){Response.Redirect("UserTypeMng.aspx");}
 				Hidden1.Value=Request.QueryString["typeid"];
 				try
 				{
