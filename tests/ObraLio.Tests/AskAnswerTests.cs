@@ -157,6 +157,33 @@ namespace ObraLio.Tests
         }
 
         [Fact]
+        public void UnderManualReviewAnAnswerWaitsForTheAdministrator()
+        {
+            User_Mst asker = NewMember(100), answerer = NewMember(0);
+            int id = Ask(asker, Unique("问题"), 0);
+            string text = Unique("待审");
+            roleconfig review = roleconfigFac.Getroleconfig("autoInput");
+            review.RoleValue = "false";
+            Assert.True(roleconfigRul.UpdateroleconfigEntity(review));
+            try
+            {
+                var site = LoggedIn(answerer);
+                Assert.Contains("需要等管理员审核", Answer(site, id, text));
+                Assert.DoesNotContain(text, new Site().Get("UsviewContent.aspx?rowID=" + id));
+                Assert.Contains("您已经回答过该提问", Answer(site, id, Unique("再答")));
+                var admin = new Site();
+                admin.LoginMember("admin", "admin123");
+                admin.AdminCookie("admin");
+                Assert.Contains(text, admin.Get("admin/AskAnswerUCMng.aspx"));
+            }
+            finally
+            {
+                review.RoleValue = "true";
+                roleconfigRul.UpdateroleconfigEntity(review);
+            }
+        }
+
+        [Fact]
         public void AnswersAreVotedOnAndTheAskerPicksTheBest()
         {
             User_Mst asker = NewMember(100), first = NewMember(0), second = NewMember(0);
