@@ -286,17 +286,6 @@ namespace ObraLio.SqlServerStandIn
 		async Task Batch(TokenWriter w, string sql, CancellationToken ct)
 		{
 			Log("batch: " + sql);
-			if (TSql.IsBackupOrRestore(sql, v => null, out var kind, out var dbName, out var path))
-			{
-				string err = await BackupOrRestore(kind, dbName, path, ct);
-				if (err == null) w.Done(TokenWriter.DONE, TokenWriter.DoneFinal, 0, 0);
-				else
-				{
-					w.Message(TokenWriter.ERROR, 3013, 1, 16, err, ServerName, "");
-					w.Done(TokenWriter.DONE, TokenWriter.DoneError, 0, 0);
-				}
-				return;
-			}
 			string text = TSql.Translate(sql);
 			if (text != sql) Log("  as: " + text);
 			try

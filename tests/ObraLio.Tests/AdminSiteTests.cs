@@ -20,15 +20,6 @@ namespace ObraLio.Tests
     /// </summary>
     public class AdminSiteTests
     {
-        /// <summary>The seed administrator, logged in as a member (login box) and as admin (adminLogin's cookie).</summary>
-        internal static Site Admin()
-        {
-            var site = new Site();
-            site.LoginMember("admin", "admin123");
-            site.AdminCookie("admin");
-            return site;
-        }
-
         /// <summary>The name of the submit button <paramref name="value"/> in the grid row that shows <paramref name="rowText"/>.</summary>
         internal static string RowButton(string html, string rowText, string value)
         {
@@ -311,7 +302,7 @@ namespace ObraLio.Tests
         public void SettingsAreShownSavedAndReadBackBySite()
         {
             var saved = new SystemConfig();
-            var site = AdminSiteTests.Admin();
+            var site = Admin();
             string keywords = Unique("kw"), types = "txt|" + Unique("x").Substring(0, 3);
             try
             {
@@ -337,7 +328,7 @@ namespace ObraLio.Tests
         public void HelpTextIsSavedAndShownOnTheHelpPage()
         {
             var saved = new SystemConfig();
-            var site = AdminSiteTests.Admin();
+            var site = Admin();
             string help = "<p>" + Unique("帮助") + "</p>";
             try
             {
@@ -356,7 +347,7 @@ namespace ObraLio.Tests
         [Fact]
         public void ATemplateIsAddedSetInUseAndPagesLoadFromItsFolder()
         {
-            var site = AdminSiteTests.Admin();
+            var site = Admin();
             string name = Unique("tpl"), marker = Unique("marker");
             string folder = Path.Combine(SiteFolder(), "template", name), original = Path.Combine(SiteFolder(), "template", "default");
             // The new template's folder: a copy of the default one whose home page carries a marker.
@@ -402,7 +393,7 @@ namespace ObraLio.Tests
         [Fact]
         public void ABackupIsListedAndRestoresTheDatabase()
         {
-            var site = AdminSiteTests.Admin();
+            var site = Admin();
             string html = site.Get("admin/SqlBackup.aspx");
             html = site.Post(html, null, Site.FieldName(html, "Button3"));
             string file = Regex.Match(html, "备份成功,文件名:(\\d+\\.bak)").Groups[1].Value;

@@ -17,15 +17,6 @@ namespace ObraLio.Tests
 {
     public class AdminTests
     {
-        /// <summary>The seed administrator, logged in as a member (login box) and as admin (adminLogin's cookie).</summary>
-        static Site Admin()
-        {
-            var s = new Site();
-            s.LoginMember("admin", "admin123");
-            s.AdminCookie("admin");
-            return s;
-        }
-
         /// <summary>The table row of <paramref name="html"/> that shows <paramref name="text"/>.</summary>
         static string Row(string html, string text)
         {
@@ -162,11 +153,6 @@ namespace ObraLio.Tests
             Assert.Equal(0, AskClassFac.GetAskClass(rootId).ParID);
             Assert.Contains("删除错误", s.Get("admin/DelClass.aspx?ID=x"));
             s.Get("admin/DelClass.aspx?ID=" + rootId);
-        }
-
-        static int ClassId(string name, int parent)
-        {
-            return AskClassFac.GetAskClassbyParID(parent).Rows.Cast<DataRow>().Where(r => (string)r["ClassType"] == name).Select(r => (int)r["RowID"]).Single();
         }
 
         // ------------------------------------------------------------------ 26. questions

@@ -171,10 +171,7 @@ namespace ObraLio.Tests
                 Assert.Contains("需要等管理员审核", Answer(site, id, text));
                 Assert.DoesNotContain(text, new Site().Get("UsviewContent.aspx?rowID=" + id));
                 Assert.Contains("您已经回答过该提问", Answer(site, id, Unique("再答")));
-                var admin = new Site();
-                admin.LoginMember("admin", "admin123");
-                admin.AdminCookie("admin");
-                Assert.Contains(text, admin.Get("admin/AskAnswerUCMng.aspx"));
+                Assert.Contains(text, Admin().Get("admin/AskAnswerUCMng.aspx"));
             }
             finally
             {

@@ -18,8 +18,7 @@ namespace ObraLio.Tests
         static int NewCategory(string name, int parent)
         {
             Assert.True(AskClassRul.InsertAskClassEntity(new AskClass { ClassType = name, ParID = parent, TaxisID = 1, MetaKey = name }));
-            return AskClassFac.GetAskClassbyParID(parent).Rows.Cast<System.Data.DataRow>()
-                .Where(r => (string)r["ClassType"] == name).Select(r => (int)r["RowID"]).Single();
+            return ClassId(name, parent);
         }
 
         static void NewQuestion(string title, int category)

@@ -265,11 +265,6 @@ namespace ObraLio.Tests
             Assert.Equal("", Script("type=class&js=1&showchild=true&parid=" + topId + "&ishot=0&isintro=0&parcount=0&childcount=0&colomcount=0"));
         }
 
-        static int ClassId(string name, int parent)
-        {
-            return AskClassFac.GetAskClassbyParID(parent).Rows.Cast<DataRow>().Where(r => (string)r["ClassType"] == name).Select(r => (int)r["RowID"]).Single();
-        }
-
         /// <summary>script/index.aspx's answer, in the GB2312 that it declares.</summary>
         static string Script(string query)
         {

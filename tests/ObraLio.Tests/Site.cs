@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -118,6 +119,21 @@ namespace ObraLio.Tests
                 mk.Decryption = key.GetAttribute("decryption");
                 return FormsAuthentication.Encrypt(new FormsAuthenticationTicket(1, name, DateTime.Now, DateTime.Now.AddMinutes(60), false, ""));
             }
+        }
+
+        /// <summary>The seed administrator, logged in as a member (login box) and as admin (adminLogin's cookie).</summary>
+        public static Site Admin()
+        {
+            var site = new Site();
+            site.LoginMember("admin", "admin123");
+            site.AdminCookie("admin");
+            return site;
+        }
+
+        /// <summary>The id of the category <paramref name="name"/> under <paramref name="parent"/>.</summary>
+        public static int ClassId(string name, int parent)
+        {
+            return ObraLio.BusFacade.AskClassFac.GetAskClassbyParID(parent).Rows.Cast<System.Data.DataRow>().Where(r => (string)r["ClassType"] == name).Select(r => (int)r["RowID"]).Single();
         }
 
         /// <summary><paramref name="prefix"/> and eight hex digits: a name that no other test uses.</summary>
