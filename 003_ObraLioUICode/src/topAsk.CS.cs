@@ -28,9 +28,7 @@ namespace ObraLio.UICode
 				this.DataGrid1.DataSource=commFac.GetCommonSQL( "select top 20 * from ObraLioContent order by viewcount desc");
 				this.DataGrid1.DataBind();
 
-				// The inner query picks the 20 ids by answer count, but the outer select adds no
-				// ORDER BY, so rows are not guaranteed to come back in rank order.
-				this.Datagrid3.DataSource=commFac.GetCommonSQL( "select * , (select count(1) from ObraLioAnswer where ObraLioAnswer.ObraLioID=ObraLioContent.rowid) Replay from ObraLioContent where rowid in( select top 20 a.rowid from ObraLioContent a inner join ObralioAnswer b on a.rowid=b.ObraLioID group by a.rowid order by count(a.rowid) desc)");
+				this.Datagrid3.DataSource=commFac.GetCommonSQL( "select * , (select count(1) from ObraLioAnswer where ObraLioAnswer.ObraLioID=ObraLioContent.rowid) Replay from ObraLioContent where rowid in( select top 20 a.rowid from ObraLioContent a inner join ObralioAnswer b on a.rowid=b.ObraLioID group by a.rowid order by count(a.rowid) desc) order by Replay desc");
 				this.Datagrid3.DataBind();
 			}
 		}

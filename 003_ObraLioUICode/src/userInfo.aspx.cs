@@ -219,6 +219,7 @@ namespace ObraLio.UICode
 						cookiestr=FormsAuthentication.Encrypt(tkt);
 						ck=new HttpCookie("LoginIn",cookiestr);
 						Response.Cookies.Add(ck);
+						Request.Cookies.Add(ck);
 					}
 					else
 					{

@@ -157,6 +157,28 @@ namespace ObraLio.Tests
         }
 
         [Fact]
+        public void AVisitorWhoLogsInInsideAFormActsAsThatMember()
+        {
+            User_Mst asker = NewMember(100), member = NewMember(0);
+            int id = Ask(asker, Unique("问题"), 0);
+            int points = User_MstFac.GetUser_Mst(member.Username).Point;
+
+            // name and password typed into the answer box of a question
+            var site = new Site();
+            string html = site.Get("UsviewContent.aspx?rowID=" + id);
+            Assert.Contains("添加成功", site.Post(html, Site.Fields(html, "UsAnswer1$txtusername", member.Username, "UsAnswer1$txtpassword", "pw123456",
+                "UsAnswer1$txtAskAnswer", Unique("回答")), Site.FieldName(html, "UsAnswer1$Button1")));
+            Assert.Equal(member.RowID, ObraLioAnswerFac.GetObraLioAnswer(AnswerId(id, member.Username)).AnswerUser);
+            Assert.Equal(points + new SystemConfig().BaseAnswerNum, User_MstFac.GetUser_Mst(member.Username).Point);
+
+            // and into the message form of a member's profile
+            site = new Site();
+            html = site.Get("userInfo.aspx?userid=" + asker.RowID);
+            Assert.Contains("留言成功", site.Post(html, Site.Fields(html, "Textbox4", member.Username, "txtpassword", "pw123456", "TextBox2", "题", "TextBox3", "内容"), Site.FieldName(html, "Button2")));
+            Assert.Equal(member.RowID, Convert.ToInt32(UserMsgFac.GetList(asker.RowID).Rows[0]["MsgFrom"]));
+        }
+
+        [Fact]
         public void UnderManualReviewAnAnswerWaitsForTheAdministrator()
         {
             User_Mst asker = NewMember(100), answerer = NewMember(0);
@@ -225,8 +247,10 @@ namespace ObraLio.Tests
             var site = LoggedIn(asker);
             int points = User_MstFac.GetUser_Mst(asker.Username).Point;
 
+            // two actions in a row: the second posts from the page that the first one returned
             string html = site.Get("UsviewContent.aspx?rowID=" + id);
-            Assert.Contains("您的积分不足", site.Post(html, Site.Fields(html, "Hidden2", (points + 1).ToString()), Target(html, "btnaddpoint")));
+            html = site.Post(html, Site.Fields(html, "Hidden2", (points + 1).ToString()), Target(html, "btnaddpoint"));
+            Assert.Contains("您的积分不足", html);
             Assert.Contains("增加悬赏成功", site.Post(html, Site.Fields(html, "Hidden2", points.ToString()), Target(html, "btnaddpoint")));
 
             Assert.Equal(10 + points, ObraLioContentFac.GetObraLioContent(id).AskIntegral);

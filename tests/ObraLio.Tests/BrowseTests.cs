@@ -51,11 +51,13 @@ namespace ObraLio.Tests
             string top = Unique("top"), child = Unique("child");
             int topId = NewCategory(top, 0);
             NewQuestion(Unique("q"), topId);
-            NewQuestion(Unique("q"), NewCategory(child, topId));
+            int childId = NewCategory(child, topId);
+            NewQuestion(Unique("q"), childId);
 
             string html = new Site().Get("catalog.aspx");
 
-            Assert.Matches(">" + top + "</a> \\(2\\)", html);
+            // the top category with its count, then its children
+            Assert.Matches(">" + top + "</a> \\(2\\)\\s*<a href=\"/list" + childId + "\\.aspx\">" + child + "</a>", html);
         }
 
         [Fact]

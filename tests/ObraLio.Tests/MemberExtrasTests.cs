@@ -219,6 +219,10 @@ namespace ObraLio.Tests
             string top = new Site().Get("topask.aspx");
             Assert.Matches(">" + viewed + "</a></td><td>.*?>" + rich.Username + "</a></td><td>" + views + "</td>", top);
             Assert.Matches(">" + answered + "</a></td><td>.*?>" + rich.Username + "</a></td><td>" + answers + "</td>", top);
+            // 回答最多的问题 in rank order
+            int[] counts = Regex.Matches(top.Substring(top.IndexOf("Datagrid3", StringComparison.Ordinal)), "<td>(\\d+)</td>\\s*</tr>").Cast<Match>().Select(m => int.Parse(m.Groups[1].Value)).ToArray();
+            Assert.Equal(answers, counts[0]);
+            Assert.Equal(counts.OrderByDescending(c => c), counts);
 
             string users = new Site().Get("topUser.aspx");
             Assert.Contains("<td>↑1</td><td><a href=\"/userInfo.aspx?userid=" + rich.RowID + "\">" + rich.Username + "</a></td><td>" + points + "</td>", users);

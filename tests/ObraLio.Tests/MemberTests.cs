@@ -31,6 +31,8 @@ namespace ObraLio.Tests
                 Site.FieldName(html, "Button1"));
 
             Assert.Contains("注册成功", html);
+            Assert.Contains("待解决的问题", site.Follow(html));
+            Assert.Equal("/default.aspx", site.Url.AbsolutePath);
             var config = new SystemConfig();
             User_Mst user = User_MstFac.GetUser_Mst(name);
             Assert.Equal(Chars.setPassword("pw123"), user.PowerPwd);
@@ -181,6 +183,9 @@ namespace ObraLio.Tests
             html = site.Post(html, Site.Fields(html, "txtoldpwd", "old", "txtpassword", "new", "txtpassword2", "new"), Site.FieldName(html, "Button1"));
             Assert.Contains("修改成功", html);
             Assert.Equal(Chars.setPassword("new"), User_MstFac.GetUser_Mst(user.Username).PowerPwd);
+            // the script written ahead of the page sends the member to the site's login.aspx
+            Assert.Contains(user.Username, site.Follow(html));
+            Assert.Equal("/login.aspx", site.Url.AbsolutePath);
         }
 
         [Fact]

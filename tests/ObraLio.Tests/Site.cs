@@ -30,8 +30,8 @@ namespace ObraLio.Tests
         }
 
         /// <summary>
-        /// Posts the first server form of <paramref name="html"/> back to its action (or to the
-        /// page's own address where the form has none), with its
+        /// Posts the first server form of <paramref name="html"/> back to its action (resolved against the page's base),
+        /// or to the page's own address where the form has none, with its
         /// fields as they are, <paramref name="fields"/> changed, and <paramref name="button"/>
         /// (a submit button's name) pressed; a name starting with "$" is raised through
         /// __EVENTTARGET instead (link buttons, the pager: "$control name|argument").
@@ -71,10 +71,29 @@ namespace ObraLio.Tests
             var body = new StringBuilder();
             foreach (var v in values)
                 body.Append(body.Length == 0 ? "" : "&").Append(WebUtility.UrlEncode(v.Key)).Append('=').Append(WebUtility.UrlEncode(v.Value ?? ""));
-            var request = (HttpWebRequest)WebRequest.Create(new Uri(Url, WebUtility.HtmlDecode(Attr(form.Groups[1].Value, "action"))));
+            string action = WebUtility.HtmlDecode(Attr(form.Groups[1].Value, "action"));
+            var request = (HttpWebRequest)WebRequest.Create(action == "" ? Url : new Uri(Base(html, form.Index), action));
             request.Method = "POST";
             request.ContentType = "application/x-www-form-urlencoded";
             return Send(request, Encoding.UTF8.GetBytes(body.ToString()));
+        }
+
+        /// <summary>
+        /// Goes where the page's script sends the browser (<c>window.location='...'</c>), the
+        /// address resolved as a browser does.
+        /// </summary>
+        public string Follow(string html)
+        {
+            Match go = Regex.Match(html, "window\\.location\\s*=\\s*'([^']*)'");
+            if (!go.Success) throw new ArgumentException("no window.location on the page");
+            return Get(new Uri(Base(html, go.Index), go.Groups[1].Value).ToString());
+        }
+
+        /// <summary>The address that a link at <paramref name="at"/> in <paramref name="html"/> is resolved against: a &lt;base href&gt; before it, else the page's own.</summary>
+        private Uri Base(string html, int at)
+        {
+            Match b = Regex.Match(html.Substring(0, at), "<base href=\"([^\"]*)\"", RegexOptions.IgnoreCase);
+            return b.Success ? new Uri(Url, b.Groups[1].Value) : Url;
         }
 
         /// <summary>Logs a member in through the login box of the home page.</summary>

@@ -257,6 +257,7 @@ namespace ObraLio.UICode.inc
 							HttpCookie authCookie  = new HttpCookie("LoginIn",encryptedTicket);
 
 							Response.Cookies.Add(authCookie);
+							Request.Cookies.Add(authCookie);
 						}
 						else
 						{

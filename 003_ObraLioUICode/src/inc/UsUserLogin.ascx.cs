@@ -44,8 +44,8 @@ namespace ObraLio.UICode.inc
 		{
 
 
-            this.txtusername.Attributes["onKeyPress"] = "if(event.keyCode==13){document.all._ctl0_UsUserLogin1_Button1.click();return false}";
-            this.txtpassword.Attributes["onKeyPress"] = "if(event.keyCode==13){document.all._ctl0_UsUserLogin1_Button1.click();return false}";
+            this.txtusername.Attributes["onKeyPress"] = "if(event.keyCode==13){document.all." + Button1.ClientID + ".click();return false}";
+            this.txtpassword.Attributes["onKeyPress"] = "if(event.keyCode==13){document.all." + Button1.ClientID + ".click();return false}";
 
             if (checkLogin())
             {

@@ -1,4 +1,5 @@
 <%@ Control Language="C#" AutoEventWireup="false" Inherits="ObraLio.UICode.MyAnswerMng" %>
+<%@ Register TagPrefix="uc" TagName="bottom" Src="~/inc/bottom.ascx" %>
 <%@ Register TagPrefix="webdiyer" Namespace="Wuqi.Webdiyer" Assembly="AspNetPager" %>
 <table id="Table5" runat="server"><tr><td><asp:HyperLink ID="HylnkAll" runat="server" NavigateUrl="~/MyAnswerMng.aspx">我回答过的问题</asp:HyperLink></td></tr></table>
 <asp:DataGrid ID="DataGrid1" runat="server" AutoGenerateColumns="false">
@@ -12,3 +13,4 @@
 </Columns>
 </asp:DataGrid>
 <webdiyer:AspNetPager ID="Pager" runat="server" PageSize="20" />
+<uc:bottom runat="server" />

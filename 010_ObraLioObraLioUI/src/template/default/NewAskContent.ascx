@@ -1,4 +1,5 @@
 <%@ Control Language="C#" AutoEventWireup="false" Inherits="ObraLio.UICode.NewAskContent" %>
+<%@ Register TagPrefix="uc" TagName="bottom" Src="~/inc/bottom.ascx" %>
 <script>
 // script/classscript.aspx fills the list it is given under its ASP.NET 1.x name ("_ctl0:Class2"): here that is this control's list
 var byId=document.getElementById;
@@ -35,3 +36,4 @@ else frames.classes.location='script/classscript.aspx?objid='+b+'&parid='+o.valu
 <div>验证码: <asp:TextBox ID="txtNumber" runat="server" Columns="6" /> <asp:Image ID="Image1" runat="server" ImageUrl="~/drawpic.aspx" />
 <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtNumber" ErrorMessage="请输入验证码" /></div>
 <asp:Button ID="Button1" runat="server" Text="提交问题" />
+<uc:bottom runat="server" />

@@ -1,4 +1,5 @@
 <%@ Control Language="C#" AutoEventWireup="false" Inherits="ObraLio.UICode.UsviewContent" %>
+<%@ Register TagPrefix="uc" TagName="bottom" Src="~/inc/bottom.ascx" %>
 <%@ Register TagPrefix="uc" TagName="UsAnswer" Src="inc/UsAnswer.ascx" %>
 <script>function inputValue(){var v=prompt('增加悬赏分','10');if(v==null)return false;document.getElementById('<%= Hidden2.ClientID %>').value=v;return true;}</script>
 <div><%= showNav() %></div>
@@ -48,3 +49,4 @@
 <asp:DataList ID="adList" runat="server">
 <ItemTemplate><%# getLink(DataBinder.Eval(Container.DataItem, "AdID")) %></ItemTemplate>
 </asp:DataList>
+<uc:bottom runat="server" />

@@ -14,7 +14,7 @@
 <h3>问题分类</h3>
 <script type="text/javascript" src="script/index.aspx?type=class&amp;js=1&amp;showchild=true&amp;parid=0&amp;ishot=0&amp;isintro=0&amp;parcount=10&amp;childcount=5&amp;colomcount=2"></script>
 <h3>待解决的问题</h3>
-<script type="text/javascript" src="script/index.aspx?type=ask&amp;js=1&amp;parid=0&amp;asktype=new&amp;count=10&amp;ishot=0&amp;isintro=0"></script>
+<script type="text/javascript" src="script/index.aspx?type=ask&amp;js=1&amp;parid=0&amp;asktype=default&amp;count=10&amp;ishot=0&amp;isintro=0"></script>
 <h3>已解决的问题</h3>
 <script type="text/javascript" src="script/index.aspx?type=ask&amp;js=1&amp;parid=0&amp;asktype=over&amp;count=10&amp;ishot=0&amp;isintro=0"></script>
 <asp:DataGrid ID="DataGrid3" runat="server" />

@@ -1,4 +1,5 @@
 <%@ Control Language="C#" AutoEventWireup="false" Inherits="ObraLio.UICode.myaskmng" %>
+<%@ Register TagPrefix="uc" TagName="bottom" Src="~/inc/bottom.ascx" %>
 <%@ Register TagPrefix="webdiyer" Namespace="Wuqi.Webdiyer" Assembly="AspNetPager" %>
 <h3>我的提问</h3>
 <table id="Table4" runat="server"><tr>
@@ -20,3 +21,4 @@
 </Columns>
 </asp:DataGrid>
 <webdiyer:AspNetPager ID="Pager" runat="server" PageSize="20" />
+<uc:bottom runat="server" />

@@ -1,4 +1,5 @@
 <%@ Control Language="C#" AutoEventWireup="false" Inherits="ObraLio.UICode.userAskList" %>
+<%@ Register TagPrefix="uc" TagName="bottom" Src="~/inc/bottom.ascx" %>
 <%@ Register TagPrefix="webdiyer" Namespace="Wuqi.Webdiyer" Assembly="AspNetPager" %>
 <table id="Table4" runat="server"><tr>
 <td><asp:HyperLink ID="HylnkAll" runat="server">全部提问</asp:HyperLink></td>
@@ -17,3 +18,4 @@
 </Columns>
 </asp:DataGrid>
 <webdiyer:AspNetPager ID="Pager" runat="server" PageSize="20" />
+<uc:bottom runat="server" />

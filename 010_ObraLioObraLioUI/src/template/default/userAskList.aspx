@@ -4,12 +4,10 @@
 <%@ Register TagPrefix="uc" TagName="head" Src="~/inc/UserControl4.ascx" %>
 <%@ Register TagPrefix="uc" TagName="UsSearchBar" Src="inc/UsSearchBar.ascx" %>
 <%@ Register TagPrefix="uc" TagName="UsUserLogin" Src="inc/UsUserLogin.ascx" %>
-<%@ Register TagPrefix="uc" TagName="bottom" Src="~/inc/bottom.ascx" %>
-<html><head><base href="<%= ResolveUrl("~/") %>" /><uc:Contentkey runat="server" title="会员的提问" /></head>
+<html><head><uc:Contentkey runat="server" title="会员的提问" /></head>
 <body><form runat="server">
 <uc:head runat="server" />
 <uc:UsSearchBar ID="UsSearchBar1" runat="server" />
 <uc:UsUserLogin ID="UsUserLogin1" runat="server" />
 <uc:userAskList ID="userAskList1" runat="server" />
-<uc:bottom runat="server" />
 </form></body></html>
