@@ -549,7 +549,7 @@ BEGIN
     IsDelete_Flag,
     DeleteTime,
     UserRight,
-    ObralioRight
+    IFNULL(ObralioRight, '')
   );
 END //
 
@@ -765,7 +765,7 @@ CREATE PROCEDURE up_roleconfigUpdate(
 BEGIN
   UPDATE roleconfig t SET
     t.RoleValue = RoleValue,
-    t.Comment = Comment
+    t.Comment = IFNULL(Comment, t.Comment)
   WHERE t.RoleKey = RoleKey;
 END //
 

@@ -687,7 +687,7 @@ CREATE PROCEDURE up_presentorderInsert(IN PresentID INT, IN UserID INT, IN UseDa
 BEGIN
   INSERT INTO presentorder (PresentID, UserID, UseDate, PassDate, State_flag, RealName, Address,
     PostCode, Tel, Email, IntNum)
-  VALUES (PresentID, UserID, UseDate, PassDate, State_flag, RealName, Address,
+  VALUES (PresentID, UserID, UseDate, IFNULL(PassDate, ''), State_flag, RealName, Address,
     PostCode, Tel, Email, IntNum);
 END $$
 

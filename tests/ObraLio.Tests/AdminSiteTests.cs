@@ -169,8 +169,16 @@ namespace ObraLio.Tests
             var present = new present { PresentTitle = Unique("礼品"), IntNum = 30, IsUp_flag = 1, BaseRemark = "", PresentPic = "" };
             Assert.True(presentRul.InsertpresentEntity(present));
             int presentId = Convert.ToInt32(presentFac.GetpresentList(present.PresentTitle, -10, "", 255, 0, 1, 10, out long count).Rows[0]["RowID"]);
+            // the member orders it twice, as on the site
+            var buyer = new Site();
+            buyer.LoginMember(name, "pw123456");
             for (int i = 0; i < 2; i++)
-                Assert.True(presentorderRul.InsertpresentorderEntity(new presentorder { PresentID = presentId, UserID = member.RowID, UseDate = DateTime.Now, PassDate = "", State_flag = 0, RealName = name, Address = "地址", PostCode = "100000", Tel = "1", Email = "e", IntNum = 30 }));
+            {
+                string view = buyer.Get("presentView.aspx?presentID=" + presentId);
+                string form = buyer.Post(view, null, Site.FieldName(view, "Button1"));
+                Assert.Contains("订单已提交", buyer.Post(form, Site.Fields(form, "txtRealName", name, "txtAddress", "地址", "txtPostCode", "100000", "txtTel", "1", "txtEmail", "e"), Site.FieldName(form, "Button1")));
+            }
+            int left = User_MstFac.GetUser_Mst(name).Point;
             int[] orders = presentorderFac.GetpresentorderList().Rows.Cast<System.Data.DataRow>().Where(r => Convert.ToInt32(r["UserID"]) == member.RowID).Select(r => Convert.ToInt32(r["RowID"])).ToArray();
 
             string html = site.Get("admin/presentorderMng.aspx");
@@ -189,7 +197,7 @@ namespace ObraLio.Tests
             html = site.Get("admin/dopresentorder.aspx?rowid=" + orders[1]);
             html = site.Post(html, null, Site.FieldName(html, "Button4"));
             Assert.Contains("处理失败", html);
-            Assert.Equal(100, User_MstFac.GetUser_Mst(name).Point);   // the points come back
+            Assert.Equal(left + 30, User_MstFac.GetUser_Mst(name).Point);   // the points come back
 
             html = site.Get("admin/presentorderMng.aspx");
             html = site.Post(html, Site.Fields(html, "txtIsUp", "2"), Site.FieldName(html, "Button1"));

@@ -191,6 +191,9 @@ namespace ObraLio.Tests
             string title = Unique("pending");
             Assert.True(ObraLioContentUCRul.InsertObraLioContentUCEntity(new ObraLioContentUC { AskTitle = title, AskContent = title, AskClass = 3, UserName = 1, Use_Username = "admin", AskTime = DateTime.Now, LastUpdate = DateTime.Now }));
             string html = s.Get("admin/AskContentUCMng.aspx");
+            // a row's double-click opens the moderator's editor on it
+            string editor = WebUtility.HtmlDecode(Regex.Match(Row(html, title), "window.open\\(&#39;([^&]*&amp;[^&]*)&#39;").Groups[1].Value);
+            Assert.Contains(title, s.Get("admin/" + editor));
             Assert.Contains("审核成功", s.Post(html, With(Check(html, title), "on"), "Button7"));
             long count;
             DataTable approved = ObraLioContentFac.GetObraLioContentList(new ObraLioContentSearchkey { AskTitle = title }, out count);
@@ -198,9 +201,11 @@ namespace ObraLio.Tests
             Assert.Contains(title, s.Get("UsviewContent.aspx?rowID=" + approved.Rows[0]["RowID"]));
             Assert.DoesNotContain(title, s.Get("admin/AskContentUCMng.aspx"));
 
-            string type = Common.Common.createNormalID("User_Type", "Type_ID").ToString();
-            Assert.True(User_TypeRul.InsertUser_TypeEntity(new User_Type { Type_ID = type, TypeName = Unique("type"), UserRight = "", ObralioRight = "" }));
+            string typeName = Unique("type");
+            s.Post(s.Get("admin/UserTypeMng.aspx"), With("TextBox1", typeName), "Button1");
+            string type = User_TypeFac.GetUser_TypeList().Rows.Cast<DataRow>().Single(r => (string)r["TypeName"] == typeName)["Type_ID"].ToString();
             html = s.Get("admin/UserAskMngList.aspx?utype=" + type);
+            Assert.Contains("id=\"classcheck_3\"", html);   // a new type shows the categories, none ticked
             Assert.Contains("更新成功", s.Post(html, With("classcheck_3", "3", "classcheck_4", "4"), "Button1"));
             Assert.Equal("3,4", User_TypeFac.GetUser_Type(type).ObralioRight);
             Assert.Contains("id=\"classcheck_4\" name=\"classcheck_4\" value=\"4\" onclick=\"checkchild('4')\" checked", s.Get("admin/UserAskMngList.aspx?utype=" + type));

@@ -314,7 +314,7 @@ namespace ObraLio.Tests
             var site = LoggedIn(moderator.Username);
             site.AdminCookie(moderator.Username);
 
-            string html = site.Get("viewContent.aspx?RowID=" + id);
+            string html = site.Get("admin/ViewContent.aspx?rowid=" + id);
             Assert.Contains(" text</textarea>", html);
             html = site.Post(html, Site.Fields(html, "txtAskTitle", title, "txtAskState", "3", "Comment", "good"), Site.FieldName(html, "Button1"));
 
@@ -334,8 +334,8 @@ namespace ObraLio.Tests
             var site = LoggedIn(member.Username);
             site.AdminCookie(member.Username);
 
-            Assert.Contains("您没有该权限", site.Get("viewContent.aspx?RowID=" + id));
-            Assert.Contains("您没有登陆", new Site().Get("viewContent.aspx?RowID=" + id));
+            Assert.Contains("您没有该权限", site.Get("admin/ViewContent.aspx?rowid=" + id));
+            Assert.Contains("您没有登陆", new Site().Get("admin/ViewContent.aspx?rowid=" + id));
             Assert.Equal(title, ObraLioContentFac.GetObraLioContent(id).AskTitle);
         }
     }
