@@ -108,7 +108,7 @@ INSERT INTO CounterInfo (programname, yesleft, yestop, yesto, whatcan, CookieExp
   mPageSize, mPrecision, myURL, myName, myNameEn, adminName, adminPass, masterEmail, SiteBrief, copyright)
 VALUES ('ObraLio 计数器', 1, 0, 0, 0, 24, 0,
   0, 1, 1, '127.0.0.1', 'localhost', 100, 30,
-  20, 2, 'http://127.0.0.1:8080/', 'ObraLio', 'ObraLio', 'admin', '', 'admin@localhost', 'ObraLio 问答', 'Copyright ObraLio');
+  20, 2, 'http://127.0.0.1:8080/', 'ObraLio', 'ObraLio', 'admin', 'counter123', 'admin@localhost', 'ObraLio 问答', 'Copyright ObraLio');
 
 -- The administrator: admin / admin123, audited, not deleted, type 2. No security
 -- question, so the forgotten-password pages cannot reset it.

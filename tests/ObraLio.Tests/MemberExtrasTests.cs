@@ -280,28 +280,29 @@ namespace ObraLio.Tests
         }
 
         [Fact]
-        public void CounterSettingsStayBehindTheirSessionCheck()
+        public void TheCounterAdministratorLogsInAndSavesASetting()
         {
-            // Nothing in the site sets Session["master"]: a visitor is sent away.
             var site = new Site();
             string html = site.Get("counter/xgcounter.aspx");
             Assert.EndsWith("/counter/help.aspx", site.Url.AbsolutePath);
-            Assert.DoesNotContain("CookieExpires", html);
+            Assert.Matches("<span id=\"lblmsg\">[^<]+</span>", html);   // the message (its address is raw UTF-8, which this client misreads)
+            Assert.Contains("用户名或密码错误", site.Post(html, Site.Fields(html, "tbadminName", "admin", "tbadminPass", "wrong"), Site.FieldName(html, "btnLogin")));
+            Assert.DoesNotContain("CookieExpires", site.Get("counter/xgcounter.aspx"));
 
-            // What lies behind the check, through the same helper and statements as the page.
-            Type sql = Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-                "../../../../010_ObraLioObraLioUI/src/bin/ObraLio.ObraLioUI.dll")).GetType("counter.SQLConn");
-            Func<DataRow> read = () => ((DataSet)sql.GetMethod("ExecuteSqlForDataSet").Invoke(null, new object[] { "select * from CounterInfo" })).Tables[0].Rows[0];
-            string name = (string)read()["programname"], changed = Unique("计数器");
-            sql.GetMethod("ExecuteSql").Invoke(null, new object[] { "Update CounterInfo Set programname=N'" + changed.Replace("'", "''") + "',yestop=2" });
+            html = site.Post(html, Site.Fields(html, "tbadminName", "admin", "tbadminPass", "counter123"), Site.FieldName(html, "btnLogin"));
+            Assert.EndsWith("/counter/xgcounter.aspx", site.Url.AbsolutePath);
+            string name = Regex.Match(html, "programname: ([^<]*)<br").Groups[1].Value, changed = Unique("计数器");
+            html = site.Post(html, null, "$" + Regex.Match(html, "__doPostBack\\(&#39;([^&]*btnEdit)&#39;").Groups[1].Value);
             try
             {
-                Assert.Equal(changed, read()["programname"]);
-                Assert.Equal(2, Convert.ToInt32(read()["yestop"]));
+                html = site.Post(html, Site.Fields(html, "tbprogramname", changed), "$" + Regex.Match(html, "__doPostBack\\(&#39;([^&]*btnUpdate)&#39;").Groups[1].Value);
+                Assert.Contains("programname: " + changed + "<br", html);
+                Assert.Equal(changed, commFac.GetCommonSQL("select programname from CounterInfo").Rows[0][0]);
             }
             finally
             {
-                sql.GetMethod("ExecuteSql").Invoke(null, new object[] { "Update CounterInfo Set programname=N'" + name.Replace("'", "''") + "',yestop=0" });
+                html = site.Post(site.Get("counter/xgcounter.aspx"), null, "$" + Regex.Match(html, "__doPostBack\\(&#39;([^&]*btnEdit)&#39;").Groups[1].Value);
+                site.Post(html, Site.Fields(html, "tbprogramname", name), "$" + Regex.Match(html, "__doPostBack\\(&#39;([^&]*btnUpdate)&#39;").Groups[1].Value);
             }
         }
 
