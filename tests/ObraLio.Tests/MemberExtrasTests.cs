@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using ObraLio.BusEntity;
@@ -292,17 +291,18 @@ namespace ObraLio.Tests
             html = site.Post(html, Site.Fields(html, "tbadminName", "admin", "tbadminPass", "counter123"), Site.FieldName(html, "btnLogin"));
             Assert.EndsWith("/counter/xgcounter.aspx", site.Url.AbsolutePath);
             string name = Regex.Match(html, "programname: ([^<]*)<br").Groups[1].Value, changed = Unique("计数器");
-            html = site.Post(html, null, "$" + Regex.Match(html, "__doPostBack\\(&#39;([^&]*btnEdit)&#39;").Groups[1].Value);
+            html = site.Post(html, null, PostBackAfter(html, "programname:"));
             try
             {
-                html = site.Post(html, Site.Fields(html, "tbprogramname", changed), "$" + Regex.Match(html, "__doPostBack\\(&#39;([^&]*btnUpdate)&#39;").Groups[1].Value);
+                html = site.Post(html, Site.Fields(html, "tbprogramname", changed), PostBackAfter(html, "programname:"));
                 Assert.Contains("programname: " + changed + "<br", html);
                 Assert.Equal(changed, commFac.GetCommonSQL("select programname from CounterInfo").Rows[0][0]);
             }
             finally
             {
-                html = site.Post(site.Get("counter/xgcounter.aspx"), null, "$" + Regex.Match(html, "__doPostBack\\(&#39;([^&]*btnEdit)&#39;").Groups[1].Value);
-                site.Post(html, Site.Fields(html, "tbprogramname", name), "$" + Regex.Match(html, "__doPostBack\\(&#39;([^&]*btnUpdate)&#39;").Groups[1].Value);
+                html = site.Get("counter/xgcounter.aspx");
+                html = site.Post(html, null, PostBackAfter(html, "programname:"));
+                site.Post(html, Site.Fields(html, "tbprogramname", name), PostBackAfter(html, "programname:"));
             }
         }
 
