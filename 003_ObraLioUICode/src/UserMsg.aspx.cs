@@ -27,7 +27,7 @@ namespace ObraLio.UICode
 			// 在此处放置用户代码以初始化页面
 			if( !IsPostBack )
 			{
-				if( !checkLogin() )Response.Redirect("default.aspx");
+				if( !checkLogin() )Response.Redirect("~/default.aspx");
 				binddata();
 			}
 		}

@@ -72,6 +72,8 @@ namespace ObraLio.UICode
 
 		private void Button1_Click(object sender, System.EventArgs e)
 		{
+			Pager.CurrentPageIndex = 1;
+			DataGrid1.CurrentPageIndex = 0;
 			binddata();
 		}
 		private void binddata()

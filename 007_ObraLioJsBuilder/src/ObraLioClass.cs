@@ -167,7 +167,7 @@ namespace ObraLio.JsBuilder
                 else
                     sb.Append(string.Format("<TR><TD><a href='" + siteurl + "/list{1}.aspx' target=_blank>{0}</a></TD>", drs[j]["ClassType"].ToString(), drs[j]["RowID"]));
             }
-            sb.Append("</TR></TABLE>");
+            sb.Append("</TR></TABLE></TD></TR></TABLE>");
             if (js)
                 return "document.write('" + sb.Replace("'", "\\'").Replace("\"", "\\\"").ToString() + "');";
             else

@@ -942,7 +942,8 @@ BEGIN
   DECLARE v_size INT DEFAULT IFNULL(PageSize, 10);
   DECLARE v_skip INT DEFAULT (GREATEST(IFNULL(PageIndex, 1), 1) - 1) * IFNULL(PageSize, 10);
   SELECT COUNT(*) INTO RecordCount FROM UserMsg t WHERE t.MsgTo = MsgTo;
-  SELECT t.* FROM UserMsg t WHERE t.MsgTo = MsgTo
+  SELECT t.*, u.Username AS MsgFromName FROM UserMsg t LEFT JOIN User_Mst u ON u.RowID = t.MsgFrom
+  WHERE t.MsgTo = MsgTo
   ORDER BY t.MsgID DESC
   LIMIT v_size OFFSET v_skip;
 END //

@@ -335,6 +335,14 @@ namespace ObraLio.Tests
             html = site.Post(html, Site.Fields(html, "searchkey", other, "drptype", "按回答"), Button(html, "搜索"));
             Assert.Contains(word + "甲", html);
             Assert.DoesNotContain(">" + other + "<", html);
+            // a new search after paging shows the first page of its own results
+            for (int i = 0; i < 9; i++) Ask(asker, word + i, 0);
+            html = site.Get("advSearch.aspx");
+            html = site.Post(html, Site.Fields(html, "searchkey", word), Button(html, "搜索"));
+            html = site.Post(html, null, Target(html, "Pager") + "|2");
+            Assert.Single(Regex.Matches(html, ">" + word));
+            html = site.Post(html, Site.Fields(html, "searchkey", word + "乙"), Button(html, "搜索"));
+            Assert.Contains(">" + word + "乙<", html);
         }
     }
 }

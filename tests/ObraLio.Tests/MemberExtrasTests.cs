@@ -102,6 +102,7 @@ namespace ObraLio.Tests
 
             string page1 = site.Get("UserMsg.aspx");
             Assert.Equal(10, Regex.Matches(page1, ">" + prefix).Count);
+            Assert.Contains("/userInfo.aspx?userid=1\">admin</a>", page1);   // the sender by name
             string page2 = site.Post(page1, null, PostBackAfter(page1, "AspNetPager1") + "|2");
             Assert.Equal(2, Regex.Matches(page2, ">" + prefix).Count);
             Assert.Contains(">" + prefix + "-0<", page2);   // newest first
@@ -134,6 +135,8 @@ namespace ObraLio.Tests
             var visitor = new Site();
             visitor.Get("UserMsg.aspx");
             Assert.EndsWith("/default.aspx", visitor.Url.AbsolutePath);
+            visitor.Get("template/default/UserMsg.aspx");   // the list's address after a postback
+            Assert.Equal("/default.aspx", visitor.Url.AbsolutePath);
         }
 
         static present NewPresent(string title, int points, byte audited = 1)
@@ -261,7 +264,10 @@ namespace ObraLio.Tests
             Assert.StartsWith("document.write('", classes);
             Assert.Matches("<B><a href=\\\\'" + Site.Root + "list" + childId + ".aspx\\\\' target=_blank>" + child + "</a></B>.*>" + grandchild + "</a>", classes);
             Assert.Contains(title, new Site().Get("list" + childId + ".aspx"));
-            Assert.Contains(">" + grandchild + "</a>", Script("type=class&js=0&showchild=false&parid=" + childId + "&ishot=0&isintro=0&parcount=0&colomcount=2"));
+            string single = Script("type=class&js=0&showchild=false&parid=" + childId + "&ishot=0&isintro=0&parcount=0&colomcount=2");
+            Assert.Contains(">" + grandchild + "</a>", single);
+            foreach (string tag in new[] { "TABLE", "TR", "TD" })
+                Assert.Equal(Regex.Matches(single, "<" + tag + "[ >]").Count, Regex.Matches(single, "</" + tag + ">").Count);
             Assert.Contains(">" + title + "</a>", Script("type=ask&js=1&parid=" + topId + "&asktype=new&count=5&ishot=0&isintro=0"));
             Assert.StartsWith("c='", Script("type=user&js=0&usrname=" + asker.Username + "&usrNum=5"));
             Assert.Contains(">" + title + "</a>", Script("type=user&js=0&usrname=" + asker.Username + "&usrNum=5"));

@@ -8,7 +8,7 @@
 <asp:DataGrid ID="DataGrid1" runat="server" AutoGenerateColumns="false">
 <Columns>
 <asp:TemplateColumn HeaderText="标题"><ItemTemplate><a href="<%# ResolveUrl("~/MsgView.aspx?id=" + DataBinder.Eval(Container.DataItem, "MsgID")) %>"><%# DataBinder.Eval(Container.DataItem, "MsgTitle") %></a></ItemTemplate></asp:TemplateColumn>
-<asp:TemplateColumn HeaderText="发信人"><ItemTemplate><a href="<%# ResolveUrl("~/userInfo.aspx?userid=" + DataBinder.Eval(Container.DataItem, "MsgFrom")) %>"><%# DataBinder.Eval(Container.DataItem, "MsgFrom") %></a></ItemTemplate></asp:TemplateColumn>
+<asp:TemplateColumn HeaderText="发信人"><ItemTemplate><a href="<%# ResolveUrl("~/userInfo.aspx?userid=" + DataBinder.Eval(Container.DataItem, "MsgFrom")) %>"><%# DataBinder.Eval(Container.DataItem, "MsgFromName") %></a></ItemTemplate></asp:TemplateColumn>
 <asp:BoundColumn DataField="MsgContent" HeaderText="内容" />
 <asp:TemplateColumn HeaderText="字数"><ItemTemplate><%# getByte(DataBinder.Eval(Container.DataItem, "MsgContent")) %></ItemTemplate></asp:TemplateColumn>
 <asp:BoundColumn DataField="InputTime" HeaderText="时间" />
