@@ -91,12 +91,12 @@ namespace ObraLio.BusRule
 
         private static bool IsChildren(AskClass child, AskClass parent)
         {
-            // A node with ParID 0 is never a child, not even of itself. Otherwise the node counts
-            // when it is the parent itself or its direct child.
-            if (child.ParID == 0)
-                return false;
-            else if (child.RowID == parent.RowID)
+            // The node counts when it is the parent itself or its direct child; a node with
+            // ParID 0 is no other node's child.
+            if (child.RowID == parent.RowID)
                 return true;
+            else if (child.ParID == 0)
+                return false;
             else if (child.ParID == parent.RowID)
                 return true;
             else

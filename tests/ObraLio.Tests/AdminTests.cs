@@ -35,6 +35,13 @@ namespace ObraLio.Tests
             return "$" + Regex.Match(Row(html, text), "__doPostBack\\(&#39;([^&]+)&#39;[^>]*>" + link + "</a>").Groups[1].Value + "|";
         }
 
+        /// <summary>The scripts of a page under admin/: its own and those it loads.</summary>
+        static string Scripts(Site s, string html)
+        {
+            return string.Concat(Regex.Matches(html, "<script(?: src=\"([^\"]*)\")?[^>]*>(.*?)</script>", RegexOptions.Singleline).Cast<Match>()
+                .Select(m => m.Groups[1].Success ? s.Get("admin/" + m.Groups[1].Value) : m.Groups[2].Value));
+        }
+
         static Dictionary<string, string> With(params string[] nameValues)
         {
             var d = new Dictionary<string, string>();
@@ -44,7 +51,7 @@ namespace ObraLio.Tests
 
         static User_Mst NewMember(string name, byte audited)
         {
-            Assert.True(User_MstRul.InsertUser_MstEntity(new User_Mst { Username = name, PowerPwd = Chars.setPassword("pw123456"), Type_ID = "1", Point = 10, IsAudit_Flag = audited, EmailBack = name + "@example.com", Title_Type = 1 }));
+            Assert.True(User_MstRul.InsertUser_MstEntity(new User_Mst { Username = name, PowerPwd = Chars.setPassword("pw123456"), Type_ID = "1", Point = 10, IsAudit_Flag = audited, EmailBack = name + "@example.com", Title_Type = 1, Earning_Type = 17 }));
             return User_MstFac.GetUser_Mst(name);
         }
 
@@ -127,10 +134,20 @@ namespace ObraLio.Tests
             tree = s.Get("admin/AskClassMng.aspx");
             Assert.True(tree.IndexOf(second) < tree.IndexOf(first));
             Assert.Contains("AddClass.aspx?ID=" + firstId, tree);
+            string all = s.Post(tree, With("drpRootClassList", "0"), "$drpRootClassList|");
+            Assert.Contains("<img src='../images/col.gif' align='absmiddle' onclick='showchild(\"" + rootId + "\")'/>", all);
+            Assert.Contains("function showchild(", Scripts(s, all));
+            Assert.Contains("function showchild(", Scripts(s, s.Get("admin/UserAskMngList.aspx?utype=2")));
 
             s.Post(s.Get("admin/ModifyClass.aspx?ID=" + firstId), With("TextBox1", renamed), "Button2");
             Assert.Equal(renamed, AskClassFac.GetAskClass(firstId).ClassType);
-            Assert.Contains("value='" + firstId + "@" + renamed + "'", s.Get("admin/ClassTree.aspx"));
+            string picker = s.Get("admin/ClassTree.aspx");
+            Assert.Contains("value='" + firstId + "@" + renamed + "'", picker);
+            foreach (string icon in new[] { "exp.gif", "col.gif", "admin_tree_folder.gif" })
+            {
+                Assert.Contains("'../images/" + icon + "'", picker);
+                Assert.True(File.Exists(Path.Combine(SiteFolder(), "images", icon)));
+            }
             Assert.Contains(root, s.Get("catalog.aspx"));
 
             s.Get("admin/DelClass.aspx?ID=" + rootId);
@@ -149,6 +166,8 @@ namespace ObraLio.Tests
             int childId = ClassId(child, rootId);
 
             string html = s.Post(s.Get("admin/ModifyClass.aspx?ID=" + rootId), With("Hidden1", childId.ToString()), "Button2");
+            Assert.Contains("无法将此目录分配到该父级", html);
+            html = s.Post(s.Get("admin/ModifyClass.aspx?ID=" + rootId), With("Hidden1", rootId.ToString()), "Button2");
             Assert.Contains("无法将此目录分配到该父级", html);
             Assert.Equal(0, AskClassFac.GetAskClass(rootId).ParID);
             Assert.Contains("删除错误", s.Get("admin/DelClass.aspx?ID=x"));
@@ -221,7 +240,10 @@ namespace ObraLio.Tests
             int qid = NewQuestion(question).RowID;
             Assert.True(ObraLioAnswerRul.InsertObraLioAnswerEntity(new ObraLioAnswer { ObraLioID = qid, AnswerTitle = title, AnswerContent = title, Username = "admin", AnswerUser = 1, AnserDate = DateTime.Now, LastUpdateTime = DateTime.Now }));
             int aid = AnswerId(title);
-            Assert.Contains(question + "[回复管理]", s.Get("admin/viewReplay.aspx?sid=" + qid));
+            string list = s.Get("admin/viewReplay.aspx?sid=" + qid);
+            Assert.Contains(question + "[回复管理]", list);
+            // the title link opens the editor as a window whose script refreshes the list and closes
+            Assert.Contains("<a href=\"ReplayDetail.aspx?rowid=" + aid + "\" target=\"_blank\" rel=\"opener\">", list);
 
             string html = s.Get("admin/ReplayDetail.aspx?rowid=" + aid);
             Assert.Contains("修改成功", s.Post(html, With("txtAskTitle", edited), "Button1"));
@@ -233,6 +255,7 @@ namespace ObraLio.Tests
 
             Assert.True(ObraLioAnswerUCRul.InsertObraLioAnswerUCEntity(new ObraLioAnswerUC { ObraLioID = qid, AnswerTitle = pending, AnswerContent = pending, Username = "admin", AnswerUser = 1, AnserDate = DateTime.Now, LastUpdateTime = DateTime.Now }));
             html = s.Get("admin/AskAnswerUCMng.aspx");
+            Assert.Matches("<a href=\"ReplayDetail.aspx\\?type=uc&amp;rowid=\\d+\" target=\"_blank\" rel=\"opener\">" + pending, html);
             Assert.Contains("审核成功", s.Post(html, With(Check(html, pending), "on"), "Button7"));
             Assert.Equal(qid, ObraLioAnswerFac.GetObraLioAnswer(AnswerId(pending)).ObraLioID);
             Assert.Contains(pending, s.Get("UsviewContent.aspx?rowID=" + qid));
@@ -269,6 +292,7 @@ namespace ObraLio.Tests
             string card = s.Get("admin/MemberMng.aspx?RowID=" + id);
             Assert.Contains("<span id=\"txtType_ID\">" + type + "</span>", card);
             Assert.Contains("<span id=\"txtPoint\">" + m.Point + "</span>", card);
+            Assert.Contains("<span id=\"txtEarning_Type\">1000元以下</span>", card);
             Assert.Contains("更新成功", s.Post(card, With("txtDel_Flag", "0"), "Button1"));
             Assert.Contains("更新成功", s.Post(card, null, "Button2"));
             long count;
@@ -301,6 +325,7 @@ namespace ObraLio.Tests
         public void ATypeGivesRightsTitlesShowAndSettingsAndRulesAreKept()
         {
             var s = Admin();
+            s.UserAgent = Chromium;   // the list links below must post without the add boxes' validation
             string type = Unique("type"), title = Unique("title"), rule = Unique("rule"), name = Unique("typed");
             string html = s.Get("admin/UserTypeMng.aspx");
             s.Post(html, With("TextBox1", type, Check(html, "会员管理"), "on"), "Button1");

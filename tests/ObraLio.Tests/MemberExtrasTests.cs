@@ -323,13 +323,35 @@ namespace ObraLio.Tests
 
             string html = site.Get("admin/ViewContent.aspx?rowid=" + id);
             Assert.Contains(" text</textarea>", html);
-            html = site.Post(html, Site.Fields(html, "txtAskTitle", title, "txtAskState", "3", "Comment", "good"), Site.FieldName(html, "Button1"));
+            var fields = PickCategory(html, 2, "生活");
+            fields["txtAskTitle"] = title; fields["txtAskState"] = "3"; fields["Comment"] = "good";
+            html = site.Post(html, fields, Site.FieldName(html, "Button1"));
 
             Assert.Contains("修改成功", html);
             ObraLioContent q = ObraLioContentFac.GetObraLioContent(id);
             Assert.Equal(title, q.AskTitle);
             Assert.Equal(3, q.AskState);
             Assert.Equal("good", q.Comment);
+            Assert.Equal(2, q.AskClass);
+
+            // a question under review (type=uc) moves the same way
+            Assert.True(ObraLioContentUCRul.InsertObraLioContentUCEntity(new ObraLioContentUC { AskTitle = title, AskContent = title, AskClass = 1, UserName = moderator.RowID, Use_Username = moderator.Username, AskTime = DateTime.Now, LastUpdate = DateTime.Now }));
+            int uc = ObraLioContentUCFac.GetObraLioContentUCList().Rows.Cast<DataRow>().Where(r => (string)r["AskTitle"] == title).Select(r => Convert.ToInt32(r["RowID"])).Single();
+            html = site.Get("admin/ViewContent.aspx?type=uc&rowid=" + uc);
+            Assert.Contains("修改成功", site.Post(html, PickCategory(html, 2, "生活"), Site.FieldName(html, "Button1")));
+            Assert.Equal(2, ObraLioContentUCFac.GetObraLioContentUC(uc).AskClass);
+            ObraLioContentUCRul.DeleteObraLioContentUCEntity(ObraLioContentUCFac.GetObraLioContentUC(uc));
+        }
+
+        /// <summary>
+        /// The fields that the editor's category picker (common/treeframe.htm, given the ids of the
+        /// name box and the hidden id) fills in when the moderator picks a category.
+        /// </summary>
+        static System.Collections.Generic.Dictionary<string, string> PickCategory(string html, int id, string name)
+        {
+            Match picker = Regex.Match(html, "common/treeframe\\.htm\\?(\\w+)&amp;(\\w+)");
+            Assert.True(picker.Success, "no category picker");
+            return new System.Collections.Generic.Dictionary<string, string> { { picker.Groups[1].Value, name }, { picker.Groups[2].Value, id.ToString() } };
         }
 
         [Fact]

@@ -23,6 +23,9 @@ namespace ObraLio.Tests
         public CookieContainer Cookies = new CookieContainer();
         /// <summary>The last page's address, after redirects.</summary>
         public Uri Url;
+        /// <summary>The browser the requests name: Mono renders client-side validation only for one it knows.</summary>
+        public string UserAgent;
+        public const string Chromium = "Mozilla/5.0 (X11; Linux x86_64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/120.0 Safari/537.36";
 
         public string Get(string path)
         {
@@ -197,6 +200,7 @@ namespace ObraLio.Tests
         {
             request.CookieContainer = Cookies;
             request.AllowAutoRedirect = true;
+            request.UserAgent = UserAgent;
             if (body != null)
                 using (Stream s = request.GetRequestStream()) s.Write(body, 0, body.Length);
             HttpWebResponse response;

@@ -8,7 +8,7 @@
 <Columns>
 <asp:TemplateColumn><HeaderTemplate><asp:CheckBox ID="chkAll" runat="server" /></HeaderTemplate><ItemTemplate><asp:CheckBox ID="chkSel" runat="server" /></ItemTemplate></asp:TemplateColumn>
 <asp:BoundColumn DataField="RowID" HeaderText="编号" />
-<asp:TemplateColumn HeaderText="回答"><ItemTemplate><a href="ReplayDetail.aspx?type=uc&amp;rowid=<%# DataBinder.Eval(Container.DataItem, "RowID") %>" target="_blank"><%# DataBinder.Eval(Container.DataItem, "AnswerTitle") %></a></ItemTemplate></asp:TemplateColumn>
+<asp:TemplateColumn HeaderText="回答"><ItemTemplate><a href="ReplayDetail.aspx?type=uc&amp;rowid=<%# DataBinder.Eval(Container.DataItem, "RowID") %>" target="_blank" rel="opener"><%# DataBinder.Eval(Container.DataItem, "AnswerTitle") %></a></ItemTemplate></asp:TemplateColumn>
 <asp:BoundColumn DataField="Username" HeaderText="回答人" />
 <asp:BoundColumn DataField="AskTitle" HeaderText="问题" />
 <asp:BoundColumn DataField="AnswerContent" HeaderText="内容" />

@@ -102,7 +102,7 @@ namespace ObraLio.ObraLioUI.admin
 					txtCompany.Text = users.Company;
 					txtDegree_Type.Text = this.getDictionaryModelComment(users.Degree_Type);
 					this.txtDel_Flag.SelectedValue = users.Del_Flag.ToString();
-					txtEarning_Type.Text = users.Earning_Type.ToString();
+					txtEarning_Type.Text = this.getDictionaryModelComment(users.Earning_Type);
 					txtEmailBack.Text = users.EmailBack;
 					txtEMoneyCount.Text = users.EMoneyCount.ToString();
 					txtEMoneyCurrent.Text = users.EMoneyCurrent.ToString();

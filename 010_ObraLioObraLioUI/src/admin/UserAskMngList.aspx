@@ -1,5 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="false" Inherits="ObraLio.ObraLioUI.admin.UserAskMngList" %>
-<html><head><title>可管理分类</title>
+<html><head><title>可管理分类</title><script src="showchild.js"></script>
 <script>function checkchild(id){var c=document.getElementById('classcheck_'+id).checked,r=document.getElementsByName(id);
 for(var i=0;i<r.length;i++){var b=r[i].getElementsByTagName('input')[0];b.checked=c;checkchild(b.value);}}</script>
 </head><body>

@@ -11,7 +11,7 @@
 <asp:HyperLinkColumn Text="可管理分类" DataNavigateUrlField="Type_ID" DataNavigateUrlFormatString="UserAskMngList.aspx?utype={0}" />
 </Columns>
 </asp:DataGrid>
-新类型 <asp:TextBox ID="TextBox1" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="TextBox1" ErrorMessage="*" /><input type="hidden" id="Hidden1" runat="server" />
+新类型 <asp:TextBox ID="TextBox1" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="TextBox1" ErrorMessage="*" ValidationGroup="add" /><input type="hidden" id="Hidden1" runat="server" />
 <asp:DataGrid ID="DataGrid1" runat="server" AutoGenerateColumns="false">
 <Columns>
 <asp:TemplateColumn><HeaderTemplate><asp:CheckBox ID="chkAll" runat="server" /></HeaderTemplate><ItemTemplate><asp:CheckBox ID="chkSel" runat="server" /></ItemTemplate></asp:TemplateColumn>
@@ -19,6 +19,6 @@
 <asp:BoundColumn DataField="ModuleName" HeaderText="权限" />
 </Columns>
 </asp:DataGrid>
-<asp:Button ID="Button1" runat="server" Text="添加类型" />
+<asp:Button ID="Button1" runat="server" Text="添加类型" ValidationGroup="add" />
 </form>
 </body></html>

@@ -3,7 +3,7 @@
 <html><head><title>修改问题</title></head><body>
 <form runat="server">
 <div>标题 <asp:TextBox ID="txtAskTitle" runat="server" /></div>
-<div>分类 <asp:TextBox ID="txtAskClass" runat="server" /><input type="hidden" id="vClass" runat="server" /></div>
+<div>分类 <asp:TextBox ID="txtAskClass" runat="server" /><input type="hidden" id="vClass" runat="server" /> <a href="#" onclick="window.open('../common/treeframe.htm?txtAskClass&amp;vClass','','width=500,height=300');return false;">选择</a></div>
 <div>提问者 <asp:HyperLink ID="txtUsername" runat="server" /> 时间 <asp:Label ID="txtAskTime" runat="server" /></div>
 <div>状态 <asp:RadioButtonList ID="txtAskState" runat="server" RepeatDirection="Horizontal">
 <asp:ListItem Value="0">待解决</asp:ListItem><asp:ListItem Value="1">已超时</asp:ListItem><asp:ListItem Value="2">投票中</asp:ListItem><asp:ListItem Value="3">已结束</asp:ListItem><asp:ListItem Value="4">已挂起</asp:ListItem>

@@ -23,7 +23,7 @@
 <asp:ButtonColumn Text="删除" CommandName="Delete" CausesValidation="false" />
 </Columns>
 </asp:DataGrid>
-积分 <asp:TextBox ID="TextBox2" runat="server" ReadOnly="true" /> 至 <asp:TextBox ID="TextBox3" runat="server" /><asp:RangeValidator ID="RangeValidator1" runat="server" ControlToValidate="TextBox3" Type="Integer" MinimumValue="0" MaximumValue="2147483647" ErrorMessage="必须为数字" />
-头衔 <asp:TextBox ID="TextBox4" runat="server" /> <asp:Button ID="Button2" runat="server" Text="添加头衔" /> <asp:Label ID="msg" runat="server" />
+积分 <asp:TextBox ID="TextBox2" runat="server" ReadOnly="true" /> 至 <asp:TextBox ID="TextBox3" runat="server" /><asp:RangeValidator ID="RangeValidator1" runat="server" ControlToValidate="TextBox3" Type="Integer" MinimumValue="0" MaximumValue="2147483647" ErrorMessage="必须为数字" ValidationGroup="add" />
+头衔 <asp:TextBox ID="TextBox4" runat="server" /> <asp:Button ID="Button2" runat="server" Text="添加头衔" ValidationGroup="add" /> <asp:Label ID="msg" runat="server" />
 </form>
 </body></html>

@@ -16,7 +16,7 @@
 <Columns>
 <asp:TemplateColumn><HeaderTemplate><asp:CheckBox ID="chkAll" runat="server" /></HeaderTemplate><ItemTemplate><asp:CheckBox ID="chkSel" runat="server" /></ItemTemplate></asp:TemplateColumn>
 <asp:BoundColumn DataField="RowID" HeaderText="编号" />
-<asp:TemplateColumn HeaderText="回答"><ItemTemplate><a href="ReplayDetail.aspx?rowid=<%# DataBinder.Eval(Container.DataItem, "RowID") %>" target="_blank"><%# DataBinder.Eval(Container.DataItem, "AnswerTitle") %></a></ItemTemplate></asp:TemplateColumn>
+<asp:TemplateColumn HeaderText="回答"><ItemTemplate><a href="ReplayDetail.aspx?rowid=<%# DataBinder.Eval(Container.DataItem, "RowID") %>" target="_blank" rel="opener"><%# DataBinder.Eval(Container.DataItem, "AnswerTitle") %></a></ItemTemplate></asp:TemplateColumn>
 <asp:BoundColumn DataField="AnswerUser" HeaderText="会员编号" />
 <asp:BoundColumn DataField="ObraLioID" HeaderText="问题编号" />
 <asp:BoundColumn DataField="Username" HeaderText="回答人" />
