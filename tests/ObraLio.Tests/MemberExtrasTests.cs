@@ -351,7 +351,7 @@ namespace ObraLio.Tests
         {
             Match picker = Regex.Match(html, "common/treeframe\\.htm\\?(\\w+)&amp;(\\w+)");
             Assert.True(picker.Success, "no category picker");
-            return new System.Collections.Generic.Dictionary<string, string> { { picker.Groups[1].Value, name }, { picker.Groups[2].Value, id.ToString() } };
+            return Site.Fields(html, picker.Groups[1].Value, name, picker.Groups[2].Value, id.ToString());
         }
 
         [Fact]
