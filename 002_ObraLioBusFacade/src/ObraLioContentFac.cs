@@ -91,7 +91,7 @@ namespace ObraLio.BusFacade{
 			myExec.LastUpdateEnd= obj.LastUpdateEnd;
 			myExec.DelFlag= obj.DelFlag;
 			myExec.DelTimeBegin= obj.DelTimeBegin;
-			myExec.DelTimeEnd= obj.DelTimeBegin;
+			myExec.DelTimeEnd= obj.DelTimeEnd;
 			myExec.AskIntegral= obj.AskIntegral;
 			myExec.ViewCount= obj.ViewCount;
 			myExec.AskClass = obj.AskClass;
