@@ -90,6 +90,8 @@ namespace ObraLio.UICode
 				answerid = int.Parse(Hidden1.Value);
 				ObraLioAnswer answer = ObraLioAnswerFac.GetObraLioAnswer(answerid);
 				ObraLioContent content = ObraLioContentFac.GetObraLioContent(answer.ObraLioID);
+				if(!checkLogin() || content.IsEmpty || content.Use_Username != LoginUserName() || content.AskState == 4 || content.AskState == 3)
+					throw new Exception();
 				content.AskState = 3;
 				content.Comment = txtAskAnswer.Text;
 				
