@@ -64,7 +64,7 @@ namespace ObraLio.UICode
 				Class2.Attributes["onchange"]="alter('Class2','Class3')";
 				Class3.Attributes["onchange"]="alter('Class3','Class4')";
 			}
-			if (Session["content"]!=null)
+			if (!IsPostBack && Session["content"]!=null)
 			{
 				ObraLio.BusEntity.ObraLioContent ac=(ObraLio.BusEntity.ObraLioContent)Session["content"];
 				this.vClass.Value=ac.AskClass.ToString();
@@ -151,12 +151,12 @@ namespace ObraLio.UICode
 				else
 				{
 					ObraLio.BusEntity.ObraLioContentUC entityuc=new ObraLioContentUC();
-					entityuc.AskClass=int.Parse(vClass.Value);
+					entity.AskClass=entityuc.AskClass=int.Parse(vClass.Value);
 				
 				
 					string[] result=ObraLio.Common.Chars.CheckInput(this.txtAskContent.Text,false);
 					if (result[0]=="true")
-						entityuc.AskContent=this.txtAskContent.Text;
+						entity.AskContent=entityuc.AskContent=this.txtAskContent.Text;
 					else
 					{
 						Response.Write("<script>alert('您的提问中不能包括字符:" + ScriptString(result[1]) + "');</script>");
@@ -172,11 +172,11 @@ namespace ObraLio.UICode
 						return;
 					}
 				
-					entityuc.AskIntegral=int.Parse(this.txtAskIntegral.SelectedValue);
+					entity.AskIntegral=entityuc.AskIntegral=int.Parse(this.txtAskIntegral.SelectedValue);
 					entityuc.AskState=0;
 					entityuc.AskTime=DateTime.Now;
 					entityuc.LastUpdate=DateTime.Now;
-					entityuc.Mood=RadoMooding.SelectedValue.Remove(0,18).Replace("'/>","");
+					entity.Mood=entityuc.Mood=RadoMooding.SelectedValue.Remove(0,18).Replace("'/>","");
 					entityuc.Use_Username=LoginUserName();
 					ObraLio.BusEntity.User_Mst user=ObraLio.BusFacade.User_MstFac.GetUser_Mst(this.LoginUserName());
 					entityuc.UserName=user.RowID;
