@@ -80,7 +80,7 @@ namespace ObraLio.UICode
 				if(cookie==null || cookie.Value == null || cookie.Value =="")
 					return false;
 				FormsAuthenticationTicket ticket = FormsAuthentication.Decrypt(cookie.Value);
-				if(ticket != null && ticket.Name == "")
+				if(ticket != null && (ticket.Name == "" || ticket.Expired))
 					return false;
 				return true;
 			}
@@ -212,7 +212,7 @@ namespace ObraLio.UICode
 			{
 				ArrayList al = (ArrayList)Session["VoteList"];
 				foreach(string votestr in al.ToArray())
-					if(votestr.IndexOf(id)==0)
+					if(votestr.Split('|')[0] == id)
 					{
 						aid = votestr.Split('|')[1];
 						return true;
