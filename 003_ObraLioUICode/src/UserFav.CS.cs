@@ -75,6 +75,8 @@ namespace ObraLio.UICode
 		{
 			BusEntity.UserFav uf=UserFavFac.GetEntity(int.Parse(e.Item.Cells[0].Text));
 			UserFavRul.DeleteEntity(uf);
+			if (this.DataGrid1.Items.Count==1 && this.DataGrid1.CurrentPageIndex>0)
+				this.DataGrid1.CurrentPageIndex--;
 			this.binddata();
 		}
 	}
