@@ -35,7 +35,7 @@ namespace ObraLio.UICode
 		protected System.Web.UI.WebControls.Label txtTimer;
 		protected DataList DataList1;
 		protected System.Web.UI.WebControls.DataList adList;
-		protected static int rowID;
+		protected int rowID;
 		protected Label State;
 		protected ObraLio.UICode.inc.UsAnswer UsAnswer1;
 		protected string Title;
@@ -208,6 +208,10 @@ namespace ObraLio.UICode
 				}
 		}	
 		}
+			else
+			{
+				rowID=int.Parse(Hidden1.Value);
+			}
 			
 
 
@@ -611,6 +615,10 @@ namespace ObraLio.UICode
 			if(obj.AskState==4)
 			{
 				this.Page.RegisterClientScriptBlock("ok","<script>alert('该提问已取消..');</script>");
+			}
+			else if(obj.AskState==1||obj.AskState==3)
+			{
+				this.Page.RegisterClientScriptBlock("ok","<script>alert('该提问状态不允许结束.');</script>");
 			}
 			else
 			{
