@@ -87,6 +87,11 @@ namespace ObraLio.UICode
 			{
 				askID = int.Parse(Hidden1.Value);
 				ObraLioContent content = ObraLioContentFac.GetObraLioContent(askID);
+				if(!checkLogin() || content.IsEmpty || content.Use_Username != LoginUserName() || content.AskState == 3)
+				{
+					Response.Write("<script>alert('无法修改.');</script>");
+					return;
+				}
 				if(ObraLio.Common.Chars.CheckInput(txtAskAnswer.Text,false)[0] == "false")
 				{
 					Response.Write("<script>alert('输入不能包括"+ObraLio.Common.Chars.CheckInput(txtAskAnswer.Text,false)[1]+"');</script>");
