@@ -97,7 +97,7 @@ namespace ObraLio.UICode
 					}
 				}
 			}
-			if(chkClass.Checked)
+			if(chkClass.Checked && vClass.Value!=null && vClass.Value.Trim()!="")
 			{
 				int tmpclassid = int.Parse(vClass.Value);
 				cont2 = " and ObraLioContent.AskClass in ("+AskClassRulEntity.GetClassCounts(tmpclassid)+") ";
