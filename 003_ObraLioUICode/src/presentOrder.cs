@@ -80,6 +80,11 @@ namespace ObraLio.UICode
 
 		private void Button1_Click(object sender, System.EventArgs e)
 		{
+			if(this.Session["present"]==null)
+			{
+				Response.Redirect("~/");
+				return;
+			}
 			presentorder po=new presentorder ();
 			po.Address=txtAddress.Text.Replace("<","").Replace(">","");
 			po.Email=txtEmail.Text.Replace("<","").Replace(">","");
