@@ -162,6 +162,16 @@ namespace ObraLio.UICode
 			{
 				string strErr="";
 				SystemConfig myconfig=new SystemConfig();
+				if(Request.Cookies["reg"]==null || Request.Cookies["reg"].Value!="allow")
+				{
+					Page.RegisterClientScriptBlock("error","<script>alert('请先阅读服务条款');window.location='reg_content.aspx'</script>");
+					return;
+				}
+				if(myconfig.AllowReg!=1)
+				{
+					Page.RegisterClientScriptBlock("error","<script>alert('系统目前不允许注册.请以后再试');window.location='reg_content.aspx'</script>");
+					return;
+				}
 				User_Mst  user=new User_Mst ();
 				user.Animal_Type=short.Parse(txtAnimal_Type.SelectedValue);
 				string[] check;
