@@ -52,7 +52,7 @@ namespace ObraLio.UICode
 		/// </summary>
 		protected string getUserName(object UserID)
 		{
-			return "<a href='userInfo.aspx?userid="+UserID.ToString()+"' target='_blank'>"+ User_MstFac.GetUser_Mst ( int.Parse (UserID.ToString())).Username+"</a>";
+			return "<a href='userInfo.aspx?userid="+UserID.ToString()+"' target='_blank'>"+ HttpUtility.HtmlEncode(User_MstFac.GetUser_Mst ( int.Parse (UserID.ToString())).Username)+"</a>";
 		}
 
 		#region Web 窗体设计器生成的代码
