@@ -81,9 +81,9 @@ namespace ObraLio.UICode
 		/// </summary>
 		private void InitializeComponent()
 		{    
-			this.dgUsertop20.PreRender += new System.EventHandler(this.dgUsertop20_PreRender);
-			this.dgaskcount.PreRender += new System.EventHandler(this.dgaskcount_PreRender);
-			this.dgansweruser.PreRender += new System.EventHandler(this.dgansweruser_PreRender);
+			if (this.dgUsertop20!=null) this.dgUsertop20.PreRender += new System.EventHandler(this.dgUsertop20_PreRender);
+			if (this.dgaskcount!=null) this.dgaskcount.PreRender += new System.EventHandler(this.dgaskcount_PreRender);
+			if (this.dgansweruser!=null) this.dgansweruser.PreRender += new System.EventHandler(this.dgansweruser_PreRender);
 			this.Load += new System.EventHandler(this.Page_Load);
 		}
 		#endregion
