@@ -22,8 +22,8 @@ public class BasePage : System.Web.UI.Page
 	}
 	
 	/// <summary>
-	/// Throws when js/validater.js is absent under the page folder, although the emitted tag loads
-	/// validater.js beside the page. Both blocks are registered by key, so a second call in the
+	/// Throws when js/validater.js is absent under the page folder; the emitted tag loads that
+	/// same js/validater.js. Both blocks are registered by key, so a second call in the
 	/// same request adds nothing. vTextBoxs must be set first: a null array throws in the foreach.
 	/// </summary>
 	protected void Validater(){
@@ -31,7 +31,7 @@ public class BasePage : System.Web.UI.Page
 		if (!System.IO.File.Exists(this.Server.MapPath("js/validater.js"))){
 			throw new Exception("验证控件脚本未找到");
 		}
-		string outStr="<script language=\"javascript\" src=\"validater.js\"></script>";
+		string outStr="<script language=\"javascript\" src=\"js/validater.js\"></script>";
 		System.Text.StringBuilder sb=new System.Text.StringBuilder();
 
 		sb.Append("<script>\n");
