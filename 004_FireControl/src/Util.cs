@@ -121,9 +121,8 @@ namespace FireControl
 			sb.Append("//<![CDATA[\n");
 			if (title != null)
 			{
-				// The title line begins with "* " on a new script line, so it is not a script
-				// comment.
-				sb.Append("* ");
+				// The title line is wrapped in a block comment, so the script ignores it.
+				sb.Append("/*** ");
 				sb.Append(title);
 				sb.Append(" ***/\n");
 			}
