@@ -58,10 +58,10 @@ namespace Minedor.Install
 			//调用父类的install
 			base.Install (stateSaver);
 
-			// RegWebConfig runs whatever InstallSystem returns.
+			// RegWebConfig runs only when InstallSystem succeeds.
 			if(!InstallSystem())
 			{
-			
+				throw new InstallException("安装数据库失败");
 			}
 
 			RegWebConfig();
@@ -108,9 +108,9 @@ namespace Minedor.Install
 				// Drops any existing database of this name and creates an empty one in the same
 				// batch, so a reinstall replaces the old database. The name goes through
 				// EscapeLiteral inside N'...' and through EscapeIdentifier inside [...].
-				ExecuteSql("master","IF EXISTS (SELECT name FROM master.dbo.sysdatabases WHERE name = N'" + EscapeLiteral(dataBaseName) + "') DROP DATABASE [" + EscapeIdentifier(dataBaseName) + "] " + " CREATE DATABASE [" + EscapeIdentifier(dataBaseName) + "]");
-				ExecuteSql("master","if exists (select * from dbo.sysobjects where id = object_id(N'[dbo].[killspid]') and OBJECTPROPERTY(id, N'IsProcedure') = 1) drop procedure [dbo].[killspid]");
-				ExecuteSql("master","CREATE PROCEDURE killspid ( @dbname varchar(20)) AS BEGIN  DECLARE @sql nvarchar(500) DECLARE @spid int SET @sql='declare getspid cursor for select spid from sysprocesses where dbid=db_id('''+@dbname+''')' EXECUTE (@sql) OPEN getspid  FETCH NEXT FROM getspid INTO @spid  WHILE @@fetch_status<>-1   BEGIN   EXECUTE('kill '+@spid)   FETCH NEXT FROM getspid INTO @spid   END  CLOSE getspid  DEALLOCATE getspid END");
+				if(!ExecuteSql("master","IF EXISTS (SELECT name FROM master.dbo.sysdatabases WHERE name = N'" + EscapeLiteral(dataBaseName) + "') DROP DATABASE [" + EscapeIdentifier(dataBaseName) + "] " + " CREATE DATABASE [" + EscapeIdentifier(dataBaseName) + "]")) throw new Exception("执行SQL语句失败");
+				if(!ExecuteSql("master","if exists (select * from dbo.sysobjects where id = object_id(N'[dbo].[killspid]') and OBJECTPROPERTY(id, N'IsProcedure') = 1) drop procedure [dbo].[killspid]")) throw new Exception("执行SQL语句失败");
+				if(!ExecuteSql("master","CREATE PROCEDURE killspid ( @dbname varchar(20)) AS BEGIN  DECLARE @sql nvarchar(500) DECLARE @spid int SET @sql='declare getspid cursor for select spid from sysprocesses where dbid=db_id('''+@dbname+''')' EXECUTE (@sql) OPEN getspid  FETCH NEXT FROM getspid INTO @spid  WHILE @@fetch_status<>-1   BEGIN   EXECUTE('kill '+@spid)   FETCH NEXT FROM getspid INTO @spid   END  CLOSE getspid  DEALLOCATE getspid END")) throw new Exception("执行SQL语句失败");
 				CreateLog(DateTime.Now.ToString() +"  创建数据库成功\r\n");
 				return true;
 			}
@@ -139,9 +139,9 @@ namespace Minedor.Install
 				
 				// Detaches the database created by AddDataBase so the shipped data and log files
 				// can be attached under the same name.
-				ExecuteSql("master", "EXEC sp_detach_db @dbname = '"+EscapeLiteral(dataBaseName)+"'");
+				if(!ExecuteSql("master", "EXEC sp_detach_db @dbname = '"+EscapeLiteral(dataBaseName)+"'")) throw new Exception("执行SQL语句失败");
 				string sqlText = "EXEC sp_attach_db @dbname = '" + EscapeLiteral(dataBaseName)+"', @filename1 = '"+EscapeLiteral(filename1)+"'"+",@filename2="+"'"+EscapeLiteral(filename2)+"'";
-				ExecuteSql("master",sqlText);
+				if(!ExecuteSql("master",sqlText)) throw new Exception("执行SQL语句失败");
 			    CreateLog(DateTime.Now.ToString() +"  附加数据库成功\r\n");
 				return true;
 			}

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
@@ -18,16 +17,21 @@ namespace ObraLio.Tests
             return dir;
         }
 
-        /// <summary>The installer run as the README runs it, against the stand-in of the site.</summary>
+        /// <summary>
+        /// The installer run as the README runs it, against the stand-in of the site: SQL Server's
+        /// database statements (create, detach, attach) are refused there, so the installer logs
+        /// each failed step, stops with 安装数据库失败 and leaves Web.config as it was.
+        /// </summary>
         [Fact]
-        public void InstallWritesStrConnIntoWebConfigAndLogsItsSteps()
+        public void InstallStopsWhenTheDatabaseStepsFailAndLogsThem()
         {
             string top = Top();
             string dir = Path.Combine(Path.GetTempPath(), "obralio-install-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             try
             {
-                File.WriteAllText(Path.Combine(dir, "Web.config"), "<configuration><appSettings><$strconn$></appSettings></configuration>");
+                string config = "<configuration><appSettings><$strconn$></appSettings></configuration>";
+                File.WriteAllText(Path.Combine(dir, "Web.config"), config);
                 string standInLog = Path.Combine(top, ".run", "sqlserver.log");
                 long logFrom = File.Exists(standInLog) ? new FileInfo(standInLog).Length : 0;
 
@@ -40,18 +44,14 @@ namespace ObraLio.Tests
                     var err = p.StandardError.ReadToEndAsync();
                     string output = p.StandardOutput.ReadToEnd() + err.Result;
                     p.WaitForExit();
-                    Assert.True(p.ExitCode == 0 && output.Contains("Minedor.Install.NewsInstaller: installed"), output);
+                    Assert.True(output.Contains("InstallException: 安装数据库失败") && !output.Contains("NewsInstaller: installed"), output);
                 }
 
-                string strConn = "uid=obralio;pwd=obralio;database=ObraLio;server=127.0.0.1,1433";
-                Assert.Equal("<configuration><appSettings><add key=\"strConn\" value=\"" + strConn + "\"></add></appSettings></configuration>",
-                    File.ReadAllText(Path.Combine(dir, "Web.config")));
+                Assert.Equal(config, File.ReadAllText(Path.Combine(dir, "Web.config")));
                 string log = File.ReadAllText(Path.Combine(dir, "SetupLog.rtf"), Encoding.GetEncoding("GB2312"));
-                Assert.Contains("创建数据库成功", log);
-                Assert.Contains("附加数据库成功", log);
-                Assert.Contains("自动配置web.config成功", log);
-                // The site can connect with what was written.
-                using (var c = new SqlConnection(strConn)) c.Open();
+                Assert.Contains("创建数据库失败", log);
+                Assert.Contains("附加数据库失败", log);
+                Assert.DoesNotContain("成功", log);
                 // The installer's logins to master were taken, so its statements reached the stand-in.
                 if (File.Exists(standInLog))
                     using (var f = new FileStream(standInLog, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete))
