@@ -17,6 +17,7 @@ namespace ObraLio.BusRule
         /// </summary>
         private static int ClasssCount;
         private static decimal AakCount;
+        private static readonly object ChildClassLock = new object();
         private static ArrayList ChildClass; 
         #region 构造函数
         /// <summary>
@@ -114,14 +115,17 @@ namespace ObraLio.BusRule
         public static string GetClassCounts(int RowID)
         {
             string count = "";
-            ChildClass = new ArrayList();
-            ChildClass.Add(RowID);
-            getChildClass(RowID);
-            foreach (int cc in ChildClass)
-                count += cc.ToString()+",";
-            // Example: RowID 5 with children 7 and 9 gives "5,7,9,0". The trailing 0 closes the
-            // list after the last comma.
-            count += "0";
+            lock (ChildClassLock)
+            {
+                ChildClass = new ArrayList();
+                ChildClass.Add(RowID);
+                getChildClass(RowID);
+                foreach (int cc in ChildClass)
+                    count += cc.ToString()+",";
+                // Example: RowID 5 with children 7 and 9 gives "5,7,9,0". The trailing 0 closes the
+                // list after the last comma.
+                count += "0";
+            }
             return count;
         }
         /// <summary>
