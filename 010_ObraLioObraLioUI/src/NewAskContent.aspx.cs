@@ -91,10 +91,10 @@ namespace ObraLio.ObraLioUI
 
                         if (BusRule.ObraLioContentRul.InsertObraLioContentEntity(entity))
                         {
-                            user.Point = user.Point - new SystemConfig().BaseAskNum;
+                            user.Point = user.Point - new SystemConfig().BaseAskNum - entity.AskIntegral;
                             BusRule.User_MstRul.UpdateUser_MstEntity(user);
                             ObraLioIntegral IntegralEntity = new ObraLioIntegral();
-                            IntegralEntity.Integral = (new SystemConfig().BaseAskNum * -1);
+                            IntegralEntity.Integral = ((new SystemConfig().BaseAskNum + entity.AskIntegral) * -1);
                             IntegralEntity.MemberID = user.RowID;
                             IntegralEntity.OccurDate = DateTime.Now;
                             IntegralEntity.OccurResion = "提问扣分";
@@ -134,10 +134,10 @@ namespace ObraLio.ObraLioUI
 
                         if (BusRule.ObraLioContentUCRul.InsertObraLioContentUCEntity(entity2))
                         {
-                            user.Point = user.Point - new SystemConfig().BaseAskNum;
+                            user.Point = user.Point - new SystemConfig().BaseAskNum - entity2.AskIntegral;
                             BusRule.User_MstRul.UpdateUser_MstEntity(user);
                             ObraLioIntegral IntegralEntity = new ObraLioIntegral();
-                            IntegralEntity.Integral = (new SystemConfig().BaseAskNum * -1);
+                            IntegralEntity.Integral = ((new SystemConfig().BaseAskNum + entity2.AskIntegral) * -1);
                             IntegralEntity.MemberID = user.RowID;
                             IntegralEntity.OccurDate = DateTime.Now;
                             IntegralEntity.OccurResion = "提问扣分";
