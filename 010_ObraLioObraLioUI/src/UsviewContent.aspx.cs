@@ -39,7 +39,7 @@ namespace ObraLio.ObraLioUI
     protected System.Web.UI.WebControls.Label txtTimer;
     protected System.Web.UI.WebControls.DataList DataList1;
     protected System.Web.UI.WebControls.DataList adList;
-    protected static int rowID;
+    protected int rowID;
     protected System.Web.UI.WebControls.Label State;
     protected ObraLio.ObraLioUI.inc.UsAnswer UsAnswer1;
     protected System.Web.UI.WebControls.Label Label2;
@@ -393,6 +393,10 @@ namespace ObraLio.ObraLioUI
       if(ObraLioContentObj.AskState==4)
       { 
         this.Page.RegisterClientScriptBlock("ok","<script>alert('该提问已取消..');</script>");
+      }
+      else if(ObraLioContentObj.AskState==3)
+      {
+        this.Page.RegisterClientScriptBlock("ok","<script>alert('该提问已结束.');</script>");
       }
       else if (ObraLioContentObj.Use_Username!=LoginUserName())
       {
