@@ -87,7 +87,7 @@ namespace ObraLio.ObraLioUI.admin
 			ac.IsHot=Convert.ToByte(txtIsHot.Checked);
 			ac.MetaKey=txtMeta.Text;
 			if(AskClassRul.InsertAskClassEntity(ac))
-				Response.Write("<script>if(confirm('添加成功,是否继续添加')){window.location='"+Request.RawUrl+"';}else{window.location='AskClassMng.aspx';}</script>");
+				Response.Write("<script>if(confirm('添加成功,是否继续添加')){window.location='"+HttpUtility.JavaScriptStringEncode(Request.RawUrl)+"';}else{window.location='AskClassMng.aspx';}</script>");
 			else
 				Response.Write("<script>alert('添加出错')</script>");
 		}
