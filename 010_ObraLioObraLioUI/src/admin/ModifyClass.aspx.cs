@@ -25,7 +25,7 @@ namespace ObraLio.ObraLioUI.admin
         protected System.Web.UI.WebControls.Button Button2;
         protected System.Web.UI.WebControls.Button Button3;
         protected System.Web.UI.HtmlControls.HtmlInputHidden Hidden1;
-        static protected int RowID;
+        protected int RowID;
         protected System.Web.UI.WebControls.CheckBox txtIsHot;
         protected System.Web.UI.WebControls.CheckBox txtIsgroom;
         protected AskClass obj;
@@ -39,12 +39,14 @@ namespace ObraLio.ObraLioUI.admin
                     Response.Write("<script>alert('您没有登陆.');window.parent.location='../login.aspx'</script>");
                 else
                     Response.Write("<script>alert('您没有该权限.');window.location='adminLogin.aspx'</script>");
+                Response.End();
             }
             else if (!IsPostBack)
             {
                 try
                 {
                     RowID = int.Parse(Request.QueryString["ID"]);
+                    ViewState["RowID"] = RowID;
                     obj = AskClassFac.GetAskClass(RowID);
                     TextBox1.Text = obj.ClassType;
                     AskClass parent = AskClassFac.GetAskClass(obj.ParID);
@@ -106,6 +108,7 @@ namespace ObraLio.ObraLioUI.admin
         {
             try
             {
+                RowID = (int)ViewState["RowID"];
                 AskClass classobj = AskClassFac.GetAskClass(RowID);
                 AskClass parent = AskClassFac.GetAskClass(int.Parse(Hidden1.Value));
                 if (int.Parse(Hidden1.Value) != 0 && AskClassRulEntity.IsParChild(parent, classobj))
