@@ -32,6 +32,7 @@ namespace ObraLio.ObraLioUI.admin
                     Response.Write("<script>alert('您没有登陆.');window.parent.location='../login.aspx'</script>");
                 else
                     Response.Write("<script>alert('您没有该权限.');window.location='adminLogin.aspx'</script>");
+                Response.End();
             }
             else
             {
@@ -43,7 +44,7 @@ namespace ObraLio.ObraLioUI.admin
                     DropDownList1.DataSource =sc .getAllowFiletypes ();
                     DropDownList1.DataBind();
                     if(Request.QueryString["parID"] !="")
-                        Button2.Attributes["onclick"]="returnValue('"+Request.QueryString["parID"]+"')";
+                        Button2.Attributes["onclick"]="returnValue('"+HttpUtility.JavaScriptStringEncode(Request.QueryString["parID"])+"')";
                 }
             }
 
@@ -79,7 +80,7 @@ namespace ObraLio.ObraLioUI.admin
 
 			try
 			{
-				string extname=this.File1.PostedFile.FileName.Substring(this.File1.PostedFile.FileName.LastIndexOf(".")+1,3);
+				string extname=System.IO.Path.GetExtension(this.File1.PostedFile.FileName).TrimStart('.');
 				string fullname="~/upload/"+name+"."+extname;
 				if(!sc.IsAllowType(extname))
 				{
