@@ -106,7 +106,7 @@ namespace ObraLio.ObraLioUI.admin
 			else
 			{
 				Adver  ad;
-				if(Request["id"]!=null)
+				if(Request["id"]!=null && Request["id"]!="")
 					ad = AdverFac.GetEntity(int.Parse(Request["id"]));
 				else
 					ad = new Adver();
@@ -120,7 +120,7 @@ namespace ObraLio.ObraLioUI.admin
 				ad.DefaultAdTitle =txtDefaultad.Text;
 				ad.DefaultAdURL=txtDefaultadLink.Text;
 				ad.OverTime =DateTime.Parse(txtoverTime.DateText);
-				if(Request["id"]!=null)
+				if(Request["id"]!=null && Request["id"]!="")
 				{
 					if(AdverRul.UpdateEntity(ad)) msg.Text="修改成功";
 					else msg.Text="修改失败";
