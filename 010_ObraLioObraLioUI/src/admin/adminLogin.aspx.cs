@@ -80,6 +80,7 @@ namespace ObraLio.ObraLioUI.admin
 		{
 			if(Session["randomNumber"] != null && txtNumber.Text == Session["randomNumber"].ToString())
 			{
+				Session.Remove("randomNumber");
 				if(User_MstFac.CheckUserUsed(txtusername.Text))
 				{
 					if(User_MstFac.checkLogin(txtusername.Text,Chars.setPassword(txtpassword.Text)))
