@@ -19,7 +19,7 @@ namespace ObraLio.ObraLioUI.admin
 	{
 		private void Page_Load(object sender, System.EventArgs e)
 		{			
-			if(Request.Cookies["LoginIn"] !=null)
+			if(Request.Cookies["AdminLoginIn"] !=null)
 				Response.Cookies["AdminLoginIn"].Value=null;
 			this.Page.RegisterClientScriptBlock("error","<script>window.location='../default.aspx'</script>");		
 		}
