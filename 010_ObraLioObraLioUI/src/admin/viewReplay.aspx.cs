@@ -20,7 +20,11 @@ namespace ObraLio.ObraLioUI.admin
 		protected System.Web.UI.WebControls.TextBox txtID;
 		protected System.Web.UI.WebControls.Button Button3;
 		protected System.Web.UI.WebControls.TextBox txtObraLioID;
-		protected static ObraLio.BusEntity.ObraLioReplaySearchkey ObraLioRepalykey;
+		protected ObraLio.BusEntity.ObraLioReplaySearchkey ObraLioRepalykey
+		{
+			get { return Session["viewReplay_ObraLioRepalykey"] as ObraLio.BusEntity.ObraLioReplaySearchkey; }
+			set { Session["viewReplay_ObraLioRepalykey"]=value; }
+		}
 		protected System.Web.UI.WebControls.DropDownList Dropdownlist2;
 		protected System.Web.UI.WebControls.Button Button5;
 		protected System.Web.UI.WebControls.Button Button6;
