@@ -115,7 +115,7 @@ namespace ObraLio.ObraLioUI.inc
 				else			
 				{
           FormsAuthenticationTicket tick=FormsAuthentication.Decrypt(SecCookie.Value);
-          if((tick!=null) && (tick.Name==""))
+          if((tick!=null) && (tick.Name=="" || tick.Expired))
             return false;
           else
 					  return true;
