@@ -51,7 +51,7 @@ namespace ObraLio.ObraLioUI.script
     {
       StringBuilder str=new StringBuilder();
       str.Append("<script>\n");
-      str.Append("var pobj =window.parent.document.getElementById('_ctl0:"+objid+"');\n");
+      str.Append("var pobj =window.parent.document.getElementById('_ctl0:"+HttpUtility.JavaScriptStringEncode(objid)+"');\n");
       str.Append("if(pobj!=null){\n");
       str.Append(" pobj.innerHTML='';\n");
       for(int i=0;i<dt.Rows.Count;i++)
