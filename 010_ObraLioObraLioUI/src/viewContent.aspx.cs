@@ -137,7 +137,7 @@ namespace ObraLio.ObraLioUI
 			{
 				if(Request["type"]!="uc")
 				{
-					this.askContent=ObraLio.BusFacade.ObraLioContentFac.GetObraLioContent(RowID);
+					this.askContent=ObraLio.BusFacade.ObraLioContentFac.GetObraLioContent(int.Parse(Request.QueryString["RowID"]));
 					this.askContent.AskClass=int.Parse(this.vClass.Value);
 					this.askContent.AskContent=this.txtAskContent.Text;
 					this.askContent.AskState=int.Parse(this.txtAskState.SelectedValue);
