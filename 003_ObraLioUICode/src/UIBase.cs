@@ -104,7 +104,7 @@ namespace ObraLio.UICode
 				if(cookie==null || cookie.Value == null || cookie.Value =="")
 					return false;
 				FormsAuthenticationTicket ticket = FormsAuthentication.Decrypt(cookie.Value);
-				if(ticket != null && ticket.Name == "")
+				if(ticket != null && (ticket.Name == "" || ticket.Expired))
 					return false;
 				return true;
 			}

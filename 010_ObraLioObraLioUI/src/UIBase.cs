@@ -49,7 +49,7 @@ namespace ObraLio.ObraLioUI
 				if(mycookie==null || mycookie.Value==null || mycookie.Value=="") 
 					return false;
 				FormsAuthenticationTicket userTicket=FormsAuthentication.Decrypt(mycookie.Value);
-				if(userTicket!=null &&userTicket.Name=="") 
+				if(userTicket!=null &&(userTicket.Name=="" || userTicket.Expired)) 
 					return false;
 				return true;
 			} 
@@ -76,7 +76,7 @@ namespace ObraLio.ObraLioUI
 					return false;
 				
 				FormsAuthenticationTicket userTicket=FormsAuthentication.Decrypt(mycookie.Value);
-				if(userTicket!=null && userTicket.Name=="") 
+				if(userTicket!=null && (userTicket.Name=="" || userTicket.Expired)) 
 					return false;
 				return true;
 			} 

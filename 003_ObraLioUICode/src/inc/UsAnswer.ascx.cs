@@ -89,7 +89,7 @@ namespace ObraLio.UICode.inc
             if (authCookie == null || authCookie.Value == null || authCookie.Value == "") return false;
             FormsAuthenticationTicket authTicket = FormsAuthentication.Decrypt(authCookie.Value);
 
-            if (authTicket == null || authTicket.Name == "") return false;
+            if (authTicket == null || authTicket.Name == "" || authTicket.Expired) return false;
 
             return true;
         }

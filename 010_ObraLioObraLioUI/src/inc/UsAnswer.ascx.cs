@@ -60,7 +60,7 @@ namespace ObraLio.ObraLioUI.inc
 			HttpCookie myCookie=Request.Cookies ["LoginIn"];
 			if(myCookie==null ||myCookie.Value==null ||myCookie.Value =="" ) return false;
 			FormsAuthenticationTicket id=FormsAuthentication.Decrypt (myCookie.Value );
-			if(id!=null && id.Name=="") return false;
+			if(id!=null && (id.Name=="" || id.Expired)) return false;
 			return true;
 		}
 		//读取登录名
