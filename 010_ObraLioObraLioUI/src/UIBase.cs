@@ -215,7 +215,7 @@ namespace ObraLio.ObraLioUI
 				ArrayList list= (ArrayList)Session["VoteList"];
 				foreach(string sid in list.ToArray())
 				{
-					if(sid.IndexOf(id)==0)
+					if(sid.Split('|')[0]==id)
 					{
 						aid=sid.Split('|')[1];
 						return true;
