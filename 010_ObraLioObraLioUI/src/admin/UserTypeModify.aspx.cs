@@ -30,6 +30,7 @@ namespace ObraLio.ObraLioUI.admin
 					Response.Write ("<script>alert('您没有登陆.');window.parent.location='../login.aspx'</script>");
 				else
 					Response.Write ("<script>alert('您没有该权限.');window.location='adminLogin.aspx'</script>");
+				Response.End();
 				return ;
 			}
 		

@@ -39,6 +39,7 @@ namespace ObraLio.ObraLioUI.admin
                 {
                     Response.Write("<script>alert('您没有该权限.');window.location='adminLogin.aspx'</script>");
                 }
+                Response.End();
             }
             else if (IsPostBack == false)
             {
