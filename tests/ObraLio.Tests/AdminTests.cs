@@ -97,6 +97,13 @@ namespace ObraLio.Tests
 
             Assert.Contains("../default.aspx", s.Get("admin/admin_loginout.aspx"));
             Assert.Contains("txtNumber", s.Get("admin/adminLogin.aspx"));
+
+            // an administrator whose site login had ended is logged out of the administration too
+            var admin = new Site();
+            admin.AdminCookie("admin");
+            admin.Get("admin/admin_loginout.aspx");
+            admin.LoginMember("admin", "admin123");
+            Assert.Contains("txtNumber", admin.Get("admin/adminLogin.aspx"));
         }
 
         [Fact]
@@ -139,8 +146,12 @@ namespace ObraLio.Tests
             Assert.Contains("function showchild(", Scripts(s, all));
             Assert.Contains("function showchild(", Scripts(s, s.Get("admin/UserAskMngList.aspx?utype=2")));
 
-            s.Post(s.Get("admin/ModifyClass.aspx?ID=" + firstId), With("TextBox1", renamed), "Button2");
+            // saved from its edit page while another category's edit page was opened after it
+            string edit = s.Get("admin/ModifyClass.aspx?ID=" + firstId);
+            s.Get("admin/ModifyClass.aspx?ID=" + secondId);
+            s.Post(edit, With("TextBox1", renamed), "Button2");
             Assert.Equal(renamed, AskClassFac.GetAskClass(firstId).ClassType);
+            Assert.Equal(second, AskClassFac.GetAskClass(secondId).ClassType);
             string picker = s.Get("admin/ClassTree.aspx");
             Assert.Contains("value='" + firstId + "@" + renamed + "'", picker);
             foreach (string icon in new[] { "exp.gif", "col.gif", "admin_tree_folder.gif" })

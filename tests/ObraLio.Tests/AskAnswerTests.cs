@@ -226,6 +226,8 @@ namespace ObraLio.Tests
             html = owner.Get("ApplyAnswer.aspx?answerid=" + answer);
             Assert.Contains(best, html);
             Assert.Contains("修改成功", owner.Post(html, Site.Fields(html, "txtAskAnswer", comment), Site.FieldName(html, "Button1")));
+            // the same form sent again (a second tab) finds the question closed and pays nothing
+            Assert.Contains("修改失败", owner.Post(html, Site.Fields(html, "txtAskAnswer", comment), Site.FieldName(html, "Button1")));
 
             Assert.Equal(3, ObraLioContentFac.GetObraLioContent(id).AskState);
             Assert.Equal(1, ObraLioAnswerFac.GetObraLioAnswer(answer).IsBest);
@@ -256,6 +258,13 @@ namespace ObraLio.Tests
             Assert.Equal(10 + points, ObraLioContentFac.GetObraLioContent(id).AskIntegral);
             Assert.Equal(0, User_MstFac.GetUser_Mst(asker.Username).Point);
             Assert.Contains("悬赏分: <span id=\"UsviewContent1_txtAskIntegral\">" + (10 + points) + "</span>", site.Get("UsviewContent.aspx?rowID=" + id));
+
+            // ending it without a satisfying answer gives back the cost and the offer once, also when a second tab ends it again
+            html = site.Get("UsviewContent.aspx?rowID=" + id);
+            Assert.Contains("已结束", site.Post(html, null, Target(html, "LinkButton3")));
+            Assert.Contains("不允许结束", site.Post(html, null, Target(html, "LinkButton3")));
+            Assert.Equal(3, ObraLioContentFac.GetObraLioContent(id).AskState);
+            Assert.Equal(new SystemConfig().BaseAskNum + 10 + points, User_MstFac.GetUser_Mst(asker.Username).Point);
         }
 
         [Fact]
@@ -330,6 +339,10 @@ namespace ObraLio.Tests
             html = site.Post(html, fields, Button(html, "搜索"));
             Assert.Contains(word + "乙", html);
             Assert.DoesNotContain(word + "甲", html);
+            // the category box ticked without a category picked: every category
+            html = site.Get("advSearch.aspx");
+            html = site.Post(html, Site.Fields(html, "searchkey", word, "chkClass", "on"), Button(html, "搜索"));
+            Assert.Contains(word + "甲", html);
             // by the text of an answer
             html = site.Get("advSearch.aspx");
             html = site.Post(html, Site.Fields(html, "searchkey", other, "drptype", "按回答"), Button(html, "搜索"));

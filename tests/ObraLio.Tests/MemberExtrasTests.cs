@@ -71,9 +71,16 @@ namespace ObraLio.Tests
 
             html = site.Get("UserFav.aspx");   // the form logged the visitor in
             Assert.Contains(">" + title + "</a>", html);
+            // ten newer ones put it alone on page 2; deleting it there shows page 1
+            for (int i = 0; i < 10; i++)
+                Assert.True(UserFavRul.InsertEntity(new UserFav { User_ID = member.RowID, Fav_Title = Unique("favnewer"), Fav_URL = "http://127.0.0.1/y" }));
+            html = site.Get("UserFav.aspx");
+            html = site.Post(html, null, PostBackAfter(html, "&lt;"));
+            Assert.Contains(">" + title + "</a>", html);
             html = site.Post(html, null, PostBackAfter(html, title));
             Assert.DoesNotContain(title, html);
-            Assert.Equal(0, UserFavFac.GetList(member.RowID).Rows.Count);
+            Assert.Contains("favnewer", html);
+            Assert.Equal(10, UserFavFac.GetList(member.RowID).Rows.Count);
         }
 
         [Fact]
