@@ -16,6 +16,7 @@ namespace ObraLio.BusRule
         /// uses before starting the walk.
         /// </summary>
         private static int ClasssCount;
+        private static readonly object ClasssCountLock = new object();
         private static decimal AakCount;
         private static readonly object ChildClassLock = new object();
         private static ArrayList ChildClass; 
@@ -107,10 +108,13 @@ namespace ObraLio.BusRule
 
         public static int getClassCounts(int RowID)
         {
-            // Reset is required because CountContents keeps accumulating into the static field.
-            ClasssCount = 0;
-            CountContents(RowID);
-            return ClasssCount;
+            lock (ClasssCountLock)
+            {
+                // Reset is required because CountContents keeps accumulating into the static field.
+                ClasssCount = 0;
+                CountContents(RowID);
+                return ClasssCount;
+            }
         }
         public static string GetClassCounts(int RowID)
         {
