@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts the database side of ObraLio on this machine, which has no SQL Server:
 #   - a private MariaDB (data in .run/mariadb, 127.0.0.1:3307, socket .run/mariadb.sock),
-#     database ObraLio, user obralio / obralio, loaded from 011_ObraLioDataLogic/sql/*.sql;
+#     database ObraLio, user obralio / obralio, loaded from ObraLio.DataLogic/sql/*.sql;
 #   - the SQL Server stand-in (stubs/SqlServer) on 127.0.0.1:1433, handing on to that MariaDB.
 # The site and the tests connect with: server=127.0.0.1,1433;database=ObraLio;uid=obralio;pwd=obralio
 #
@@ -17,7 +17,7 @@ sock="$run/mariadb.sock"
 myport=3307
 tdsport=1433
 db=ObraLio
-sqldir="$top/011_ObraLioDataLogic/sql"
+sqldir="$top/ObraLio.DataLogic/sql"
 standin="$top/stubs/SqlServer"
 reload=0
 [ "${1:-}" = "--reload" ] && reload=1
@@ -63,7 +63,7 @@ if [ $reload = 0 ]; then
   done
 fi
 if [ $reload = 1 ]; then
-  echo "db-start: loading $db from 011_ObraLioDataLogic/sql"
+  echo "db-start: loading $db from ObraLio.DataLogic/sql"
   rm -f "$stamp"
   sqlroot <<SQL
 DROP DATABASE IF EXISTS $db;
@@ -82,7 +82,7 @@ SQL
   done
   touch "$stamp"
 fi
-# The installer (005_MinedorInstall) logs in to database master, as on SQL Server, and sends its
+# The installer (Minedor.Install) logs in to database master, as on SQL Server, and sends its
 # T-SQL there (MariaDB refuses it: no database is created), so obralio may use an empty master.
 sqlroot <<SQL
 CREATE DATABASE IF NOT EXISTS master;

@@ -1,11 +1,11 @@
 #!/usr/bin/env bash
 # Builds the site, starts the database side (scripts/db-start.sh), then serves
-# 010_ObraLioObraLioUI/src at http://127.0.0.1:8080/ through Mono's ASP.NET host
+# ObraLio.ObraLioUI/src at http://127.0.0.1:8080/ through Mono's ASP.NET host
 # fastcgi-mono-server4 behind nginx. (Debian's xsp4 4.2 does not start on its Mono 6.8.)
 set -eu
 top=$(cd "$(dirname "$0")/.." && pwd)
 run="$top/.run"
-root="$top/010_ObraLioObraLioUI/src"
+root="$top/ObraLio.ObraLioUI/src"
 mkdir -p "$run" "$root/sqlbackup" "$root/upload"
 dotnet build "$top/ObraLio.sln" -nologo -v q
 "$top/scripts/db-start.sh"

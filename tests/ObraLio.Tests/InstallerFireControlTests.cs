@@ -36,7 +36,7 @@ namespace ObraLio.Tests
                 long logFrom = File.Exists(standInLog) ? new FileInfo(standInLog).Length : 0;
 
                 var psi = new ProcessStartInfo("csharp", "-s stubs/installutil/installutil.csx \"/Path=" + dir + "\" /DataBase=ObraLio" +
-                    " /Server=127.0.0.1,1433 /User=obralio /Pwd=obralio 005_MinedorInstall/bin/Debug/Minedor.Install.dll")
+                    " /Server=127.0.0.1,1433 /User=obralio /Pwd=obralio Minedor.Install/bin/Debug/Minedor.Install.dll")
                 { WorkingDirectory = top, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
                 psi.EnvironmentVariables["MONO_IOMAP"] = "all";
                 using (Process p = Process.Start(psi))

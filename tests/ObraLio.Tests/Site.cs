@@ -164,12 +164,12 @@ namespace ObraLio.Tests
             return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
         }
 
-        /// <summary>The site's folder, 010_ObraLioObraLioUI/src, found upwards from the test's folder.</summary>
+        /// <summary>The site's folder, ObraLio.ObraLioUI/src, found upwards from the test's folder.</summary>
         public static string SiteFolder()
         {
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(dir.FullName, "010_ObraLioObraLioUI"))) dir = dir.Parent;
-            return Path.Combine(dir.FullName, "010_ObraLioObraLioUI", "src");
+            while (!Directory.Exists(Path.Combine(dir.FullName, "ObraLio.ObraLioUI"))) dir = dir.Parent;
+            return Path.Combine(dir.FullName, "ObraLio.ObraLioUI", "src");
         }
 
         /// <summary>The full form name of the control whose id ends in <paramref name="id"/>.</summary>

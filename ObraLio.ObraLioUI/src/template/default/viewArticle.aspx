@@ -3,7 +3,7 @@
 <%@ Register TagPrefix="uc" TagName="head" Src="~/inc/UserControl4.ascx" %>
 <%@ Register TagPrefix="uc" TagName="bottom" Src="~/inc/bottom.ascx" %>
 <script runat="server">
-// No 003 control loads the article: this shows the one of ?artid=.
+// No ObraLio.UICode control loads the article: this shows the one of ?artid=.
 protected override void OnLoad(EventArgs e)
 {
 	ObraLio.BusEntity.Article art = ObraLio.BusFacade.ArticleFac.GetEntity(int.Parse(Request["artid"]));
