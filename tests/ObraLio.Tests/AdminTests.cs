@@ -70,7 +70,7 @@ namespace ObraLio.Tests
             return Convert.ToInt32(ObraLioAnswerFac.GetObraLioAnswerList(new ObraLioReplaySearchkey { AnswerTitle = title }, out count).Rows[0]["RowID"]);
         }
 
-        // ------------------------------------------------------------------ 24. log in and out
+        // ------------------------------------------------------------------ log in and out
 
         [Fact]
         public void AdminLoginRefusesAWrongPictureCode()
@@ -119,7 +119,7 @@ namespace ObraLio.Tests
             Assert.Contains("您没有该权限", member.Get("admin/UserMemberMng.aspx"));
         }
 
-        // ------------------------------------------------------------------ 25. categories
+        // ------------------------------------------------------------------ categories
 
         [Fact]
         public void CategoriesAreAddedRankedChangedAndDeleted()
@@ -185,7 +185,7 @@ namespace ObraLio.Tests
             s.Get("admin/DelClass.aspx?ID=" + rootId);
         }
 
-        // ------------------------------------------------------------------ 26. questions
+        // ------------------------------------------------------------------ questions
 
         [Fact]
         public void QuestionsAreSearchedRecommendedAndDeleted()
@@ -241,7 +241,7 @@ namespace ObraLio.Tests
             Assert.Contains("id=\"classcheck_4\" name=\"classcheck_4\" value=\"4\" onclick=\"checkchild('4')\" checked", s.Get("admin/UserAskMngList.aspx?utype=" + type));
         }
 
-        // ------------------------------------------------------------------ 27. answers
+        // ------------------------------------------------------------------ answers
 
         [Fact]
         public void AnswersAreEditedDeletedAndPendingOnesApproved()
@@ -279,7 +279,7 @@ namespace ObraLio.Tests
             Assert.Contains("请输入数字编号", s.Post(s.Get("admin/viewReplay.aspx"), With("txtID", "abc"), "Button1"));
         }
 
-        // ------------------------------------------------------------------ 28. members
+        // ------------------------------------------------------------------ members
 
         [Fact]
         public void AMemberIsAuditedAwardedRetypedLockedResetCountedAndDeleted()
@@ -330,7 +330,7 @@ namespace ObraLio.Tests
             Assert.Contains("操作出错", s.Get("admin/MemberMng.aspx"));
         }
 
-        // ------------------------------------------------------------------ 29. member types, rights, titles, point rules
+        // ------------------------------------------------------------------ member types, rights, titles, point rules
 
         [Fact]
         public void ATypeGivesRightsTitlesShowAndSettingsAndRulesAreKept()
