@@ -12,13 +12,13 @@ namespace ObraLio.SqlServerStandIn
 {
 	static class TSql
 	{
-		enum K { Word, Number, Str, Quoted, Space, Comment, Punct }
+		enum TokenKind { Word, Number, Str, Quoted, Space, Comment, Punct }
 
 		sealed class Tok
 		{
-			public K Kind; public string Text;
-			public Tok(K k, string t) { Kind = k; Text = t; }
-			public bool Is(string word) => Kind == K.Word && string.Equals(Text, word, StringComparison.OrdinalIgnoreCase);
+			public TokenKind Kind; public string Text;
+			public Tok(TokenKind k, string t) { Kind = k; Text = t; }
+			public bool Is(string word) => Kind == TokenKind.Word && string.Equals(Text, word, StringComparison.OrdinalIgnoreCase);
 			public override string ToString() => Text;
 		}
 
@@ -30,13 +30,13 @@ namespace ObraLio.SqlServerStandIn
 			{
 				char c = s[i];
 				int start = i;
-				if (char.IsWhiteSpace(c)) { while (i < s.Length && char.IsWhiteSpace(s[i])) i++; list.Add(new Tok(K.Space, s[start..i])); }
-				else if (c == '-' && i + 1 < s.Length && s[i + 1] == '-') { while (i < s.Length && s[i] != '\n') i++; list.Add(new Tok(K.Comment, s[start..i])); }
+				if (char.IsWhiteSpace(c)) { while (i < s.Length && char.IsWhiteSpace(s[i])) i++; list.Add(new Tok(TokenKind.Space, s[start..i])); }
+				else if (c == '-' && i + 1 < s.Length && s[i + 1] == '-') { while (i < s.Length && s[i] != '\n') i++; list.Add(new Tok(TokenKind.Comment, s[start..i])); }
 				else if (c == '/' && i + 1 < s.Length && s[i + 1] == '*')
 				{
 					int e = s.IndexOf("*/", i + 2, StringComparison.Ordinal);
 					i = e < 0 ? s.Length : e + 2;
-					list.Add(new Tok(K.Comment, s[start..i]));
+					list.Add(new Tok(TokenKind.Comment, s[start..i]));
 				}
 				else if (c == '\'' || ((c == 'N' || c == 'n') && i + 1 < s.Length && s[i + 1] == '\''))
 				{
@@ -49,40 +49,40 @@ namespace ObraLio.SqlServerStandIn
 						if (s[i] == '\'') { if (i + 1 < s.Length && s[i + 1] == '\'') { sb.Append("''"); i += 2; continue; } i++; break; }
 						sb.Append(s[i++]);
 					}
-					list.Add(new Tok(K.Str, sb.Append('\'').ToString()));
+					list.Add(new Tok(TokenKind.Str, sb.Append('\'').ToString()));
 				}
 				else if (c == '[')
 				{
 					int e = s.IndexOf(']', i + 1);
 					i = e < 0 ? s.Length : e + 1;
-					list.Add(new Tok(K.Quoted, "`" + s[(start + 1)..(e < 0 ? s.Length : e)].Replace("`", "``") + "`"));
+					list.Add(new Tok(TokenKind.Quoted, "`" + s[(start + 1)..(e < 0 ? s.Length : e)].Replace("`", "``") + "`"));
 				}
 				else if (c == '"' || c == '`')
 				{
 					int e = s.IndexOf(c, i + 1);
 					i = e < 0 ? s.Length : e + 1;
-					list.Add(new Tok(K.Quoted, "`" + s[(start + 1)..Math.Max(start + 1, i - 1)] + "`"));
+					list.Add(new Tok(TokenKind.Quoted, "`" + s[(start + 1)..Math.Max(start + 1, i - 1)] + "`"));
 				}
-				else if (char.IsDigit(c)) { while (i < s.Length && (char.IsLetterOrDigit(s[i]) || s[i] == '.')) i++; list.Add(new Tok(K.Number, s[start..i])); }
+				else if (char.IsDigit(c)) { while (i < s.Length && (char.IsLetterOrDigit(s[i]) || s[i] == '.')) i++; list.Add(new Tok(TokenKind.Number, s[start..i])); }
 				else if (char.IsLetter(c) || c == '_' || c == '@' || c == '#' || c == '$')
 				{
 					while (i < s.Length && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '@' || s[i] == '#' || s[i] == '$')) i++;
-					list.Add(new Tok(K.Word, s[start..i]));
+					list.Add(new Tok(TokenKind.Word, s[start..i]));
 				}
-				else { i++; list.Add(new Tok(K.Punct, c.ToString())); }
+				else { i++; list.Add(new Tok(TokenKind.Punct, c.ToString())); }
 			}
 			return list;
 		}
 
 		static int NextSig(List<Tok> t, int i)
 		{
-			for (i++; i < t.Count; i++) if (t[i].Kind != K.Space && t[i].Kind != K.Comment) return i;
+			for (i++; i < t.Count; i++) if (t[i].Kind != TokenKind.Space && t[i].Kind != TokenKind.Comment) return i;
 			return -1;
 		}
 
 		static int PrevSig(List<Tok> t, int i)
 		{
-			for (i--; i >= 0; i--) if (t[i].Kind != K.Space && t[i].Kind != K.Comment) return i;
+			for (i--; i >= 0; i--) if (t[i].Kind != TokenKind.Space && t[i].Kind != TokenKind.Comment) return i;
 			return -1;
 		}
 
@@ -95,13 +95,13 @@ namespace ObraLio.SqlServerStandIn
 			for (int i = 0; i < t.Count; i++)
 			{
 				int n = NextSig(t, i);
-				bool isDbo = t[i].Is("dbo") || (t[i].Kind == K.Quoted && t[i].Text.Equals("`dbo`", StringComparison.OrdinalIgnoreCase));
+				bool isDbo = t[i].Is("dbo") || (t[i].Kind == TokenKind.Quoted && t[i].Text.Equals("`dbo`", StringComparison.OrdinalIgnoreCase));
 				if (isDbo && n > 0 && t[n].Text == ".")
 				{
 					t[i].Text = ""; t[n].Text = ""; // dbo.t -> t, db.dbo.t -> db.t
 					continue;
 				}
-				if (t[i].Kind == K.Word && n > 0 && t[n].Text == "(")
+				if (t[i].Kind == TokenKind.Word && n > 0 && t[n].Text == "(")
 				{
 					if (t[i].Is("getdate")) t[i].Text = "now";
 					else if (t[i].Is("isnull")) t[i].Text = "ifnull";
@@ -118,7 +118,7 @@ namespace ObraLio.SqlServerStandIn
 				if (j < 0 || !t[j].Is("top")) continue;
 				int k = NextSig(t, j), kEnd;
 				string count;
-				if (k > 0 && t[k].Kind == K.Number) { count = t[k].Text; kEnd = k; }
+				if (k > 0 && t[k].Kind == TokenKind.Number) { count = t[k].Text; kEnd = k; }
 				else if (k > 0 && t[k].Text == "(")
 				{
 					int a = NextSig(t, k), b = a > 0 ? NextSig(t, a) : -1;
@@ -142,14 +142,14 @@ namespace ObraLio.SqlServerStandIn
 					(t[before].Is("in") || t[before].Is("any") || t[before].Is("all") || t[before].Is("some"));
 				// LIMIT goes after the select's last word, before any comment that ends it.
 				int at = end;
-				while (at - 1 > i && (t[at - 1].Kind == K.Space || t[at - 1].Kind == K.Comment)) at--;
+				while (at - 1 > i && (t[at - 1].Kind == TokenKind.Space || t[at - 1].Kind == TokenKind.Comment)) at--;
 				if (wrap)
 				{
-					t.Insert(at, new Tok(K.Word, " limit " + count + ") as _top" + i));
-					t.Insert(i, new Tok(K.Word, "select * from ("));
+					t.Insert(at, new Tok(TokenKind.Word, " limit " + count + ") as _top" + i));
+					t.Insert(i, new Tok(TokenKind.Word, "select * from ("));
 				}
 				else
-					t.Insert(at, new Tok(K.Word, " limit " + count));
+					t.Insert(at, new Tok(TokenKind.Word, " limit " + count));
 			}
 
 			var sb = new StringBuilder();
@@ -165,11 +165,11 @@ namespace ObraLio.SqlServerStandIn
 			int depth = 0;
 			foreach (var t in Lex(list))
 			{
-				if (t.Kind == K.Comment) continue;
+				if (t.Kind == TokenKind.Comment) continue;
 				if (t.Text == "(") depth++;
 				else if (t.Text == ")") depth--;
 				else if (t.Text == "," && depth == 0) { parts.Add(sb.ToString().Trim()); sb.Clear(); continue; }
-				sb.Append(t.Kind == K.Space ? " " : t.Text);
+				sb.Append(t.Kind == TokenKind.Space ? " " : t.Text);
 			}
 			if (sb.ToString().Trim().Length > 0) parts.Add(sb.ToString().Trim());
 			return parts;
