@@ -52,6 +52,7 @@ namespace ObraLio.ObraLioUI
 				{
 					//忘记的用户名
 					Session["forgetkeyuser"] = txtusername.Text;
+					Session["checkanswer"] = null;
 					Response.Redirect("getAnswer.aspx");
 				}
 				else

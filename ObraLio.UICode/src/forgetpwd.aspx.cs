@@ -58,6 +58,7 @@ namespace ObraLio.UICode
 				if(User_MstFac.CheckUserUsed(txtusername.Text))
 				{
 					Session["forgetkeyuser"]=txtusername.Text;
+					Session["checkanswer"]=null;
 					Response.Redirect("getAnswer.aspx");
 				}
 				else
