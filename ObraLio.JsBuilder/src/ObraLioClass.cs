@@ -79,7 +79,7 @@ namespace ObraLio.JsBuilder
 						ParCount = drs.Length;
                     for (int i = 0; i < ParCount; i++)
                     {
-                        sb.Append(string.Format("<TD><B><a href='" + siteurl + "/list{1}.aspx' target=_blank>{0}</a></B></TD></TR><TR>", drs[i]["ClassType"].ToString(),drs[i]["RowID"]));
+                        sb.Append(string.Format("<TD><B><a href='" + siteurl + "/list{1}.aspx' target=_blank>{0}</a></B></TD></TR><TR>", HtmlText(drs[i]["ClassType"]),drs[i]["RowID"]));
                         // Runs one lookup per shown category, using its RowID as the parent id,
                         // and applies the same hot and recommended filters to the subcategories.
                         DataTable dt2 = AskClassFac.GetAskClassbyParID(int.Parse(drs[i]["RowID"].ToString()));
@@ -109,11 +109,11 @@ namespace ObraLio.JsBuilder
                             // j=0 opens the first row, j=1 and j=2 add cells, and j=3 closes that
                             // row and opens the next.
                             if (j % ColomCount != 0)
-                                sb.Append(string.Format("<TD><a href='" + siteurl + "/list{1}.aspx' target=_blank>{0}</a></TD>", drs2[j]["ClassType"].ToString(), drs2[j]["RowID"]));
+                                sb.Append(string.Format("<TD><a href='" + siteurl + "/list{1}.aspx' target=_blank>{0}</a></TD>", HtmlText(drs2[j]["ClassType"]), drs2[j]["RowID"]));
                             else if (j != 0)
-                                sb.Append(string.Format("</TR><TR><TD><a href='" + siteurl + "/list{1}.aspx' target=_blank>{0}</a></TD>", drs2[j]["ClassType"].ToString(), drs2[j]["RowID"]));
+                                sb.Append(string.Format("</TR><TR><TD><a href='" + siteurl + "/list{1}.aspx' target=_blank>{0}</a></TD>", HtmlText(drs2[j]["ClassType"]), drs2[j]["RowID"]));
                             else
-                                sb.Append(string.Format("<TR><TD><a href='" + siteurl + "/list{1}.aspx' target=_blank>{0}</a></TD>", drs2[j]["ClassType"].ToString(), drs2[j]["RowID"]));
+                                sb.Append(string.Format("<TR><TD><a href='" + siteurl + "/list{1}.aspx' target=_blank>{0}</a></TD>", HtmlText(drs2[j]["ClassType"]), drs2[j]["RowID"]));
                         }
                         sb.Append("</TR></TABLE></TD></TR>");
                     }
@@ -161,11 +161,11 @@ namespace ObraLio.JsBuilder
             for (int j = 0; j < ChildrenCount; j++)
             {
                 if (j % ColomCount != 0)
-                    sb.Append(string.Format("<TD><a href='" + siteurl + "/list{1}.aspx' target=_blank>{0}</a></TD>", drs[j]["ClassType"].ToString(), drs[j]["RowID"]));
+                    sb.Append(string.Format("<TD><a href='" + siteurl + "/list{1}.aspx' target=_blank>{0}</a></TD>", HtmlText(drs[j]["ClassType"]), drs[j]["RowID"]));
                 else if (j != 0)
-                    sb.Append(string.Format("</TR><TR><TD><a href='" + siteurl + "/list{1}.aspx' target=_blank>{0}</a></TD>", drs[j]["ClassType"].ToString(), drs[j]["RowID"]));
+                    sb.Append(string.Format("</TR><TR><TD><a href='" + siteurl + "/list{1}.aspx' target=_blank>{0}</a></TD>", HtmlText(drs[j]["ClassType"]), drs[j]["RowID"]));
                 else
-                    sb.Append(string.Format("<TR><TD><a href='" + siteurl + "/list{1}.aspx' target=_blank>{0}</a></TD>", drs[j]["ClassType"].ToString(), drs[j]["RowID"]));
+                    sb.Append(string.Format("<TR><TD><a href='" + siteurl + "/list{1}.aspx' target=_blank>{0}</a></TD>", HtmlText(drs[j]["ClassType"]), drs[j]["RowID"]));
             }
             sb.Append("</TR></TABLE></TD></TR></TABLE>");
             if (js)

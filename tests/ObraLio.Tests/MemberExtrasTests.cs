@@ -264,6 +264,8 @@ namespace ObraLio.Tests
             Assert.True(AskClassRul.InsertAskClassEntity(new AskClass { ClassType = child, ParID = topId, TaxisID = 1, MetaKey = child }));
             int childId = ClassId(child, topId);
             Assert.True(AskClassRul.InsertAskClassEntity(new AskClass { ClassType = grandchild, ParID = childId, TaxisID = 1, MetaKey = grandchild }));
+            string marked = Unique("jsmark");
+            Assert.True(AskClassRul.InsertAskClassEntity(new AskClass { ClassType = marked + "'<i>", ParID = childId, TaxisID = 2, MetaKey = marked }));
             User_Mst asker = NewMember(Unique("js"), 10);
             NewQuestion(title, asker, childId);
 
@@ -273,6 +275,8 @@ namespace ObraLio.Tests
             Assert.Contains(title, new Site().Get("list" + childId + ".aspx"));
             string single = Script("type=class&js=0&showchild=false&parid=" + childId + "&ishot=0&isintro=0&parcount=0&colomcount=2");
             Assert.Contains(">" + grandchild + "</a>", single);
+            // a category's quote and markup reach the script as entities
+            Assert.Contains(">" + marked + "&#39;&lt;i&gt;</a>", single);
             foreach (string tag in new[] { "TABLE", "TR", "TD" })
                 Assert.Equal(Regex.Matches(single, "<" + tag + "[ >]").Count, Regex.Matches(single, "</" + tag + ">").Count);
             Assert.Contains(">" + title + "</a>", Script("type=ask&js=1&parid=" + topId + "&asktype=new&count=5&ishot=0&isintro=0"));
