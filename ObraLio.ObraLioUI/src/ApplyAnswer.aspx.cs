@@ -54,6 +54,8 @@ namespace ObraLio.ObraLioUI
         answerid=int.Parse(Hidden1.Value);
         ObraLioAnswer answer = ObraLioAnswerFac.GetObraLioAnswer(answerid); 
         ObraLioContent ask = ObraLioContentFac.GetObraLioContent(answer.ObraLioID); 
+        if(!checkLogin() || ask.IsEmpty || ask.Use_Username != LoginUserName() || ask.AskState == 4 || ask.AskState == 3)
+          throw new Exception();
         //设置问答是否完成为是
         ask.AskState=3;
         ask.Comment=txtAskAnswer.Text;
