@@ -110,6 +110,7 @@ namespace ObraLio.Tests
         public void AdminPagesRefuseVisitorsAndMembersWithoutTheRight()
         {
             Assert.Contains("您没有登陆", new Site().Get("admin/AskClassMng.aspx"));
+            Assert.Contains("您没有登陆", new Site().Get("admin/RoleConfig.aspx"));
             string name = Unique("plain");
             NewMember(name, 1);
             var member = new Site();
@@ -117,6 +118,7 @@ namespace ObraLio.Tests
             member.AdminCookie(name);
             Assert.Contains("您没有该权限", member.Get("admin/AskClassMng.aspx"));
             Assert.Contains("您没有该权限", member.Get("admin/UserMemberMng.aspx"));
+            Assert.Contains("您没有该权限", member.Get("admin/RoleConfig.aspx"));
         }
 
         // ------------------------------------------------------------------ categories

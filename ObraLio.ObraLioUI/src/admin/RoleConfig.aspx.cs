@@ -13,7 +13,7 @@ namespace ObraLio.ObraLioUI.admin
     /// <summary>
     /// RoleConfig:系统积分配置
     /// </summary>
-    public class RoleConfig : System.Web.UI.Page
+    public class RoleConfig : UIBase
     {
         protected System.Web.UI.WebControls.Label msg;
 
@@ -42,6 +42,15 @@ namespace ObraLio.ObraLioUI.admin
         private void Page_Load(object sender, System.EventArgs e)
         {
             // 在此处放置用户代码以初始化页面
+            if (!checkbackwardLogin("11"))
+            {
+                Session["errmsg"] = "对不起.您没有该权限";
+                if (!checkLogin())
+                    Response.Write("<script>alert('您没有登陆.');window.parent.location='../login.aspx'</script>");
+                else
+                    Response.Write("<script>alert('您没有该权限.');window.location='adminLogin.aspx'</script>");
+                Response.End();
+            }
             if (!IsPostBack)
                 //初始化视图
                 binddata();
