@@ -46,6 +46,11 @@ namespace ObraLio.ObraLioUI
         private void Button1_Click(object sender, System.EventArgs e)
         {
             ObraLio.BusEntity.ObraLioAnswer entity = BusFacade.ObraLioAnswerFac.GetObraLioAnswer(int.Parse(Hidden1.Value));
+            if (!checkLogin() || entity.IsEmpty || entity.Username != LoginUserName())
+            {
+                Response.Write("<script>alert('您没有权限修改该问题.');window.close();</script>");
+                return;
+            }
             entity.RefURL = this.txtRef.Text;
             entity.AnswerContent = this.txtAskAnswer.Text + "<br><br><font color='#cccccc'>作者由"+DateTime.Now.ToString()+"编辑过.</font>";
             if (BusRule.ObraLioAnswerRul.UpdateObraLioAnswerEntity(entity))
