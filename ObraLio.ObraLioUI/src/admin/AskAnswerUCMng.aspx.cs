@@ -165,12 +165,13 @@ namespace ObraLio.ObraLioUI.admin
         {
             ObraLioAnswerUC UCEntity;
             ObraLioAnswer answerEntity;
+            bool failed = false;
             foreach (DataGridItem Row in this.DataGrid1.Items)
             {
                 if (((CheckBox)Row.Cells[0].FindControl("chkSel")).Checked)
                 {
                     // Approval copies the pending answer into a published answer with zero votes,
-                    // then removes the pending one.
+                    // then removes the pending one once the copy is in.
                     UCEntity = ObraLioAnswerUCFac.GetObraLioAnswerUC(int.Parse(Row.Cells[1].Text));
                     answerEntity = new ObraLioAnswer();
                     answerEntity.AnserDate = UCEntity.AnserDate;
@@ -183,14 +184,14 @@ namespace ObraLio.ObraLioUI.admin
                     answerEntity.RefURL = UCEntity.RefURL;
                     answerEntity.Username = UCEntity.Username;
                     answerEntity.VotesNum = 0;
-                    // The pending row is deleted before the insert, so a failing insert loses the
-                    // answer.
-                    ObraLioAnswerUCRul.DeleteObraLioAnswerUCEntity(UCEntity);
-                    ObraLioAnswerRul.InsertObraLioAnswerEntity(answerEntity);
+                    if (ObraLioAnswerRul.InsertObraLioAnswerEntity(answerEntity))
+                        ObraLioAnswerUCRul.DeleteObraLioAnswerUCEntity(UCEntity);
+                    else
+                        failed = true;
                 }
             }
             this.binddata();
-            this.mng.Text = "审核成功";
+            this.mng.Text = failed ? "审核失败" : "审核成功";
         }
         #endregion
 	}

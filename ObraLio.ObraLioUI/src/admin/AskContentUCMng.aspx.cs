@@ -135,6 +135,7 @@ namespace ObraLio.ObraLioUI.admin
 
   private void Button7_Click(object sender, System.EventArgs e)
   {
+   bool failed = false;
    foreach(DataGridItem di in DataGrid1.Items)
    {
     if(((CheckBox)di.Cells[0].FindControl("chkSel")).Checked)
@@ -154,12 +155,14 @@ namespace ObraLio.ObraLioUI.admin
      theConent.Use_Username = theUC.Use_Username;
      theConent.UserName = theUC.UserName;
      theConent.ViewCount = theUC.ViewCount;
-     ObraLioContentUCRul.DeleteObraLioContentUCEntity(theUC);
-     ObraLioContentRul.InsertObraLioContentEntity(theConent);
+     if(ObraLioContentRul.InsertObraLioContentEntity(theConent))
+      ObraLioContentUCRul.DeleteObraLioContentUCEntity(theUC);
+     else
+      failed = true;
     }
    }
    binddata();
-   mng.Text = "审核成功";
+   mng.Text = failed ? "审核失败" : "审核成功";
   }
   #endregion
  }
