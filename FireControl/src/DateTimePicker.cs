@@ -63,11 +63,8 @@ namespace FireControl
 			}
 		}
 
-		/// <summary>
-		/// Hour, Minute and Second are plain fields, not ViewState, so they reset to 0 on each
-		/// request until LoadPostData reads them again.
-		/// </summary>
-		private int _Hour = 0;
+		// Hour, Minute and Second are kept in ViewState like the date, so a disabled control, whose
+		// boxes are not posted and whose LoadPostData does not run, keeps its time.
 
 		/// <summary>
 		/// 设置或获取小时。
@@ -77,18 +74,16 @@ namespace FireControl
 		[Description("设置或获取小时。")]
 		public int Hour
 		{
-			get{return this._Hour;}
+			get{object o = ViewState["Hour"]; return o == null ? 0 : (int)o;}
 
 			set
 			{
 				if( value > 23 || value < 0 )
 					throw new ArgumentOutOfRangeException("Hour", value, "参数范围溢出，小时的范围应在0-23之间。");
 
-				this._Hour = value;
+				ViewState["Hour"] = value;
 			}
 		}
-
-		private int _Minute = 0;
 
 		/// <summary>
 		/// 设置或获取分钟。
@@ -98,18 +93,16 @@ namespace FireControl
 		[Description("设置或获取分钟。")]
 		public int Minute
 		{
-			get{return this._Minute;}
+			get{object o = ViewState["Minute"]; return o == null ? 0 : (int)o;}
 
 			set
 			{
 				if( value > 59 || value < 0 )
 					throw new ArgumentOutOfRangeException("Minute", value, "参数范围溢出，分钟的范围应在0-59之间。");
 
-				this._Minute = value;
+				ViewState["Minute"] = value;
 			}
 		}
-
-		private int _Second = 0;
 
 		/// <summary>
 		/// 设置或获取秒钟。
@@ -119,14 +112,14 @@ namespace FireControl
 		[Description("设置或获取秒钟。")]
 		public int Second
 		{
-			get{return this._Second;}
+			get{object o = ViewState["Second"]; return o == null ? 0 : (int)o;}
 
 			set
 			{
 				if( value > 59 || value < 0 )
 					throw new ArgumentOutOfRangeException("Second", value, "参数范围溢出，秒的范围应在0-59之间。");
 
-				this._Second = value;
+				ViewState["Second"] = value;
 			}
 		}
 
@@ -344,22 +337,25 @@ namespace FireControl
 			{
 				string v;
 				v = postCollection[ClientID + "_Hour"];
-				// int.Parse throws on non-numeric input or a missing key, and the property setters
-				// throw outside their ranges.
-				this.Hour = (v == string.Empty) ? 0 : int.Parse(v);
+				// A value that is not a number, or is out of its range, leaves the time it had.
+				try { this.Hour = (v == string.Empty) ? 0 : int.Parse(v); } catch {}
 				v = postCollection[ClientID + "_Minute"];
-				this.Minute = (v == string.Empty) ? 0 : int.Parse(v);
+				try { this.Minute = (v == string.Empty) ? 0 : int.Parse(v); } catch {}
 				v = postCollection[ClientID + "_Second"];
-				this.Second = (v == string.Empty) ? 0 : int.Parse(v);
+				try { this.Second = (v == string.Empty) ? 0 : int.Parse(v); } catch {}
 			}
+
+			// A date that does not parse leaves the date it had.
+			DateTime d;
+			if (t.Length > 0 && !DateTime.TryParse(t, out d))
+				return false;
 
 			// 比较值是否已更改
 			if (s.Length == 0 || t.Length == 0)
 			{
-				// An empty post with AllowNull off throws instead of returning false, ending the
-				// request.
+				// An empty post with AllowNull off leaves the date it had.
 				if (!AllowNull && t.Length == 0)								
-					throw new NullReferenceException("控件" + this.ClientID + "的值不能为空");										
+					return false;										
 				else if (s != t)
 				{
 					DateText = t;

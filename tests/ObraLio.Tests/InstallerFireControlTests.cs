@@ -90,6 +90,13 @@ namespace ObraLio.Tests
 
             html = site.Post(html, new Dictionary<string, string> { { "Picker", "2024-02-29" }, { "Picker_Hour", "13" }, { "Picker_Minute", "5" }, { "Picker_Second", "7" } }, "Send");
             Assert.Contains("<span id=\"Chosen\">2024-02-29 13:05:07</span>", html);
+
+            // a wrong hour, a date that doesn't parse and an empty date leave what the picker had
+            foreach (var bad in new[] { new[] { "2024-02-29", "x", "13" }, new[] { "abc", "14", "14" }, new[] { "", "14", "14" } })
+            {
+                html = site.Post(html, new Dictionary<string, string> { { "Picker", bad[0] }, { "Picker_Hour", bad[1] }, { "Picker_Minute", "5" }, { "Picker_Second", "7" } }, "Send");
+                Assert.Contains("<span id=\"Chosen\">2024-02-29 " + bad[2] + ":05:07</span>", html);
+            }
         }
     }
 }
